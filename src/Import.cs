@@ -4,8 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WeldeMex.PLCommonLib.Lib;
-using WeldeMex.PLCommonLib.Types;
+using PriceLister.PLCommonLib.Lib;
+using PriceLister.PLCommonLib.Types;
 
 namespace PLManager
 {
@@ -321,9 +321,8 @@ namespace PLManager
 
 		private void _ParseDefinition_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Index 0 is an ordinary definition here, since this list has no placeholder row, so
-			// choosing the first definition still shows the message.
-			if (this._ParseDefinition.SelectedIndex <= 0)
+			// Index 0 is an ordinary definition here, since this list has no placeholder row.
+			if (this._ParseDefinition.SelectedIndex < 0)
 			{
 				MessageBox.Show("Please select a parse definition to import!");
 				this._ParseDefinition.Focus();
@@ -340,9 +339,8 @@ namespace PLManager
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			// This check reads index 0 as "not selected"; with nothing chosen the index is -1,
-			// which passes.
-			if (this._ParseDefinition.SelectedIndex == 0
+			// A single import needs a chosen definition; "import all" takes every listed one.
+			if ((this._ParseDefinition.SelectedIndex < 0 && !this._ImportAllParseDefinition.Checked)
 				|| (this._retailer.SelectedIndex == 0 && this._RawDataProviderDD.SelectedIndex == 0))
 			{
 				MessageBox.Show("Please make sure a Seller or DataProvider and Parse Definition have been selected!");

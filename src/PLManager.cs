@@ -6,13 +6,13 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Configuration;
-using InternetDataAccess.Types;
-using WeldeMex.InternetDataAccess;
-using WeldeMex.InternetDataAccess.Lib;
-using WeldeMex.PLCommonLib.Types;
-using WeldeMex.PSCommonLib.PSWS;
+using PriceLister.InternetDataAccess.Types;
+using PriceLister.InternetDataAccess;
+using PriceLister.InternetDataAccess.Lib;
+using PriceLister.PLCommonLib.Types;
+using PriceLister.PSCommonLib.PSWS;
 using PLManager.lib;
-using WeldeMex.PLCommonLib;
+using PriceLister.PLCommonLib;
 using PLManager.types;
 using System.Security.Cryptography;
 using System.Collections.Generic;
@@ -454,7 +454,7 @@ namespace PLManager
 				// Any failure here is only reported, and the rest of Load still runs.
 				// LoadRetailers then depends on dbHelper having been created.
 				dbConnectionString = ConfigurationManager.AppSettings["dbConnectionString"].ToString();
-				ida = new WeldeMex.InternetDataAccess.WebAccess();
+				ida = new PriceLister.InternetDataAccess.WebAccess();
                 dbHelper = new DbHelper(dbConnectionString, ref errorManager);
                 btnShowPendingApproval.Visible = dbHelper.IsUserApprover(AuthenticatedUser.CurrentUser.UserName);
             }
@@ -472,7 +472,7 @@ namespace PLManager
 
         private void LoadRetailers()
         {
-            List<RetailerModel> retailers = dbHelper.GetActiveVendors2();
+            List<RetailerModel> retailers = new List<RetailerModel>(dbHelper.GetActiveVendors2());
 
             foreach (RetailerModel retailer in retailers)
             {

@@ -1,4 +1,4 @@
-using WeldeMex.PLCommonLib.Types;
+using PriceLister.PLCommonLib.Types;
 using PLManager.lib;
 using System;
 using System.Windows.Forms;

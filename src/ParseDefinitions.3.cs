@@ -55,7 +55,7 @@ namespace PLManager
 
         private void LoadTestContentNode(int retailerId, long contentStoreId)
     {
-            PLManager.types.ParseDefinitionTestContent testContent =
+            global::PLManager.types.ParseDefinitionTestContent testContent =
                 this.dbHelper.GetTestContent(retailerId, contentStoreId);
             // When no test content record exists, the note box keeps whatever text it already had.
             if (testContent == null)
@@ -277,7 +277,7 @@ namespace PLManager
                 if (!clearParseDefinitionRecordId)
                     definitionRecord.ParseDefinitionItemID = control.ParseDefinitionItemID;
                 else
-                    definitionRecord.ParseDefinitionItemID = 0L;
+                    definitionRecord.ParseDefinitionItemID = 0;
                 definitionRecord.SequenceID = control.SequenceID;
                 definitionRecord.BeginText = control.BeginText.Trim();
                 definitionRecord.BeginTextPad = control.BeginTextPad;
@@ -352,7 +352,7 @@ namespace PLManager
         if (!clearParseDefinitionLogicRecordID)
           definitionLogicRecord.ParseDefinitionLogicRecordID = control.ParseLogicItemID;
         else
-          definitionLogicRecord.ParseDefinitionLogicRecordID = 0L;
+          definitionLogicRecord.ParseDefinitionLogicRecordID = 0;
         definitionLogicRecord.LogicA = control.LogicA;
         definitionLogicRecord.LogicB = control.LogicB;
         definitionLogicRecord.LogicC = control.LogicC;

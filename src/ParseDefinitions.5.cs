@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using PLCommonLib = PriceLister.PLCommonLib;
 using PriceLister.InternetDataAccess;
 using PriceLister.PLCommonLib.Types;
-using PriceLister.PSCommonLib;
 using PriceLister.PSCommonLib.Lib;
 using PLManager.lib;
 using PLManager.types;
@@ -739,11 +738,6 @@ namespace PLManager
             lblSellerTestProcess.Visible = false;
         }
 
-        private void dgSellerTestResults_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-
-        }
-
 
 
         private void button4_Click_1(object sender, EventArgs e)
@@ -817,7 +811,7 @@ namespace PLManager
                                                             selectedSellerRegEx.BeginLocationRegEx,
                                                             selectedSellerRegEx.EndLocationRegEx,
                                                             selectedSellerRegEx.UrlDecodePreProcess,
-                                                            selectedSellerRegEx.UrlEncodePostProcess,
+                                                            selectedSellerRegEx.UrlDecodePostProcess,
                                                             selectedSellerRegEx.HtmlDecodeURL,
                                                             selectedSellerRegEx.UrlEncodePreProcess,
                                                             selectedSellerRegEx.UrlEncodePostProcess);
@@ -864,9 +858,8 @@ namespace PLManager
             RegExEndBoundary = __SellerRegEx_EndBoundaryRegEx_TB.Text.Trim();
             RegExNote = __SellerRegEx_Notes_TB.Text.Trim();
             RetailerId = _currentRetailerId;
-            // Requires a type to be selected; SelectedValue holds the type id, not its display
-            // name.
-            RegExTypeId = Int32.Parse(__SellerRegEx_RegExType_DD.SelectedValue.ToString());
+            // Requires a type to be selected; the selected RegExItem holds the type id.
+            RegExTypeId = ((RegExItem)__SellerRegEx_RegExType_DD.SelectedItem).RegExItemID;
 
             // The flag, IsDeleted and EnteredBy values sent here are the defaults set above, not
             // values read from the form.

@@ -12,7 +12,7 @@ namespace PLManager.lib
             using (System.Net.Http.HttpClient httpClient = new System.Net.Http.HttpClient())
             {
                 string requestUri = string.Format(
-                    "http://contentstore.example/alexandriadataservice.svc/RetrieveContentUnCompressedAsync?contentStoreItemID={0}&processID=PLManager&key={1}",
+                    System.Configuration.ConfigurationManager.AppSettings["contentStoreUrl"] + "/RetrieveContentUnCompressedAsync?contentStoreItemID={0}&processID=PLManager&key={1}",
                     (object)contentStoreId, (object)myKey);
                 string response = await httpClient.GetStringAsync(requestUri);
                 System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
@@ -36,7 +36,7 @@ namespace PLManager.lib
             using (System.Net.Http.HttpClient httpClient = new System.Net.Http.HttpClient())
             {
                 string requestUri = string.Format(
-                    "http://contentstore.example/alexandriadataservice.svc/RetrieveCompressedContentWithMetaDataAsync?contentStoreItemID={0}&returnUncompressed=true&processID=PLManager&key={1}",
+                    System.Configuration.ConfigurationManager.AppSettings["contentStoreUrl"] + "/RetrieveCompressedContentWithMetaDataAsync?contentStoreItemID={0}&returnUncompressed=true&processID=PLManager&key={1}",
                     (object)contentStoreId, (object)myKey);
                 string xml = await httpClient.GetStringAsync(requestUri);
                 AxContentItem axContentItem = new AxContentItem();
