@@ -1,9 +1,13 @@
-// Test helper: starts the SQL Server and content store stand-ins once per test run, on a fresh
-// database made from db/schema.sql and the sample data.
+// Test helper: starts the SQL Server and content store stand-ins once per test run, on free ports
+// and a fresh database made from db/schema.sql and the sample data, and points the app settings at
+// them, so that test runs don't meet each other.
 using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 
 namespace PLManager.Tests
 {
@@ -24,6 +28,20 @@ namespace PLManager.Tests
             }
         }
 
+        public static string Url(string path)
+        {
+            return new Uri(new Uri(ConfigurationManager.AppSettings["contentStoreUrl"]), path).ToString();
+        }
+
+        private static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
         public static void Start()
         {
             lock (typeof(StandIns))
@@ -33,8 +51,15 @@ namespace PLManager.Tests
                 AuthenticatedUser.CurrentUser.UserName = Environment.UserName;
                 string db = Path.Combine(Path.GetTempPath(), "plmanager-test-" + Guid.NewGuid().ToString("N") + ".db");
                 string root = Root;
+                int sqlPort = FreePort(), httpPort = FreePort();
+                // The settings the program reads are the cached section of Mono's configuration system.
+                object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                var settings = ((Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
+                foreach (string key in new[] { "dbConnectionString", "PSOPSConnectionString" })
+                    settings[key].Value = settings[key].Value.Replace("127.0.0.1,14331", "127.0.0.1," + sqlPort);
+                settings["contentStoreUrl"].Value = settings["contentStoreUrl"].Value.Replace(":18081", ":" + httpPort);
                 _servers = Process.Start(new ProcessStartInfo("dotnet",
-                    $"\"{root}/stubs/Servers/bin/Debug/net10.0/Servers.dll\" --sql-port 14331 --http-port 18081 --db \"{db}\" " +
+                    $"\"{root}/stubs/Servers/bin/Debug/net10.0/Servers.dll\" --sql-port {sqlPort} --http-port {httpPort} --db \"{db}\" " +
                     $"--schema \"{root}/db/schema.sql\" --data \"{root}/stubs/data/sample-data.sql\" --pages \"{root}/stubs/data/pages\"")
                 {
                     UseShellExecute = false,
