@@ -20,75 +20,75 @@ namespace PLManager
         private System.Windows.Forms.Label lblSequenceID;
         private System.Windows.Forms.Label lblParseDefinitionItemIDCaption;
         private System.Windows.Forms.Label lblParseDefinitionItemID;
-        private System.Windows.Forms.Label lblParseDefinitionFieldCaption;
-        private System.Windows.Forms.Label lblFieldEnrollmentCaption;
+        private System.Windows.Forms.Label lblPendingApproval;
+        private System.Windows.Forms.Label lblParseDefinitionField;
+        private System.Windows.Forms.Label lblFieldEnrollment;
         private System.Windows.Forms.Label lblBeginText;
         private System.Windows.Forms.Label lblEndText;
-        private System.Windows.Forms.Label lblBeginTextPad;
         private System.Windows.Forms.Label lblRegularExpression;
         private System.Windows.Forms.Label lblOverrideText;
-        private System.Windows.Forms.Label lblEndTextPad;
-        private System.Windows.Forms.Label lblMinimumLength;
         private System.Windows.Forms.Label lblStartMarker;
         private System.Windows.Forms.Label lblEndMarker;
-        private System.Windows.Forms.Label lblMaximumLength;
         private System.Windows.Forms.Label lblPrePendText;
         private System.Windows.Forms.Label lblAppendText;
-        private System.Windows.Forms.Label lblMinimumValue;
         private System.Windows.Forms.Label lblFindText1;
         private System.Windows.Forms.Label lblReplaceText1;
-        private System.Windows.Forms.Label lblMaximumValue;
         private System.Windows.Forms.Label lblFindText2;
         private System.Windows.Forms.Label lblReplaceText2;
-        private System.Windows.Forms.Label lblProductAttributeTypeID;
         private System.Windows.Forms.Label lblFindText3;
         private System.Windows.Forms.Label lblReplaceText3;
-        private System.Windows.Forms.Label lblContentSourceID;
         private System.Windows.Forms.Label lblFindText4;
         private System.Windows.Forms.Label lblReplaceText4;
-        private System.Windows.Forms.Label lblContentDestinationID;
         private System.Windows.Forms.Label lblFindText5;
         private System.Windows.Forms.Label lblReplaceText5;
         private System.Windows.Forms.Label lblNotes;
         private System.Windows.Forms.Label lblParsedData1;
         private System.Windows.Forms.Label lblParsedData2;
-        private System.Windows.Forms.Label lblPendingApproval;
+        private System.Windows.Forms.Label lblBeginTextPad;
+        private System.Windows.Forms.Label lblEndTextPad;
+        private System.Windows.Forms.Label lblProductAttributeTypeID;
+        private System.Windows.Forms.Label lblMinimumLength;
+        private System.Windows.Forms.Label lblMaximumLength;
+        private System.Windows.Forms.Label lblContentSourceID;
+        private System.Windows.Forms.Label lblMinimumValue;
+        private System.Windows.Forms.Label lblMaximumValue;
+        private System.Windows.Forms.Label lblContentDestinationID;
         private System.Windows.Forms.ComboBox cboParseDefinitionField;
         private System.Windows.Forms.ComboBox cboFieldEnrollment;
         private System.Windows.Forms.TextBox txtBeginText;
         private System.Windows.Forms.TextBox txtEndText;
-        private System.Windows.Forms.NumericUpDown nudBeginTextPad;
         private System.Windows.Forms.TextBox txtRegularExpression;
         private System.Windows.Forms.TextBox txtOverrideText;
-        private System.Windows.Forms.NumericUpDown nudEndTextPad;
         private System.Windows.Forms.CheckBox chkBeginLocationBoundary;
         private System.Windows.Forms.TextBox txtBeginLocationBoundaryText;
         private System.Windows.Forms.CheckBox chkEndLocationBoundary;
         private System.Windows.Forms.TextBox txtEndLocationBoundaryText;
-        private System.Windows.Forms.NumericUpDown nudMinimumLength;
         private System.Windows.Forms.TextBox txtStartMarker;
         private System.Windows.Forms.TextBox txtEndMarker;
-        private System.Windows.Forms.NumericUpDown nudMaximumLength;
         private System.Windows.Forms.TextBox txtPrePendText;
         private System.Windows.Forms.TextBox txtAppendText;
-        private System.Windows.Forms.NumericUpDown nudMinimumValue;
         private System.Windows.Forms.TextBox txtFindText1;
         private System.Windows.Forms.TextBox txtReplaceText1;
-        private System.Windows.Forms.NumericUpDown nudMaximumValue;
         private System.Windows.Forms.TextBox txtFindText2;
         private System.Windows.Forms.TextBox txtReplaceText2;
-        private System.Windows.Forms.NumericUpDown nudProductAttributeTypeID;
         private System.Windows.Forms.TextBox txtFindText3;
         private System.Windows.Forms.TextBox txtReplaceText3;
-        private System.Windows.Forms.NumericUpDown nudContentSourceID;
         private System.Windows.Forms.TextBox txtFindText4;
         private System.Windows.Forms.TextBox txtReplaceText4;
-        private System.Windows.Forms.NumericUpDown nudContentDestinationID;
         private System.Windows.Forms.TextBox txtFindText5;
         private System.Windows.Forms.TextBox txtReplaceText5;
         private System.Windows.Forms.TextBox txtNotes;
         private System.Windows.Forms.TextBox txtParsedData1;
         private System.Windows.Forms.TextBox txtParsedData2;
+        private System.Windows.Forms.NumericUpDown nudBeginTextPad;
+        private System.Windows.Forms.NumericUpDown nudEndTextPad;
+        private System.Windows.Forms.NumericUpDown nudProductAttributeTypeID;
+        private System.Windows.Forms.NumericUpDown nudMinimumLength;
+        private System.Windows.Forms.NumericUpDown nudMaximumLength;
+        private System.Windows.Forms.NumericUpDown nudContentSourceID;
+        private System.Windows.Forms.NumericUpDown nudMinimumValue;
+        private System.Windows.Forms.NumericUpDown nudMaximumValue;
+        private System.Windows.Forms.NumericUpDown nudContentDestinationID;
         private System.Windows.Forms.CheckBox chkRetrieveURLAndAppendData;
         private System.Windows.Forms.CheckBox chkExists;
         private System.Windows.Forms.CheckBox chkNotExists;
@@ -323,6 +323,12 @@ namespace PLManager
             set { SetNumericValue(nudEndTextPad, value); }
         }
 
+        public int ProductAttributeTypeID
+        {
+            get { return (int)nudProductAttributeTypeID.Value; }
+            set { SetNumericValue(nudProductAttributeTypeID, value); }
+        }
+
         public int MinimumLength
         {
             get { return (int)nudMinimumLength.Value; }
@@ -335,6 +341,12 @@ namespace PLManager
             set { SetNumericValue(nudMaximumLength, value); }
         }
 
+        public int ContentSourceID
+        {
+            get { return (int)nudContentSourceID.Value; }
+            set { SetNumericValue(nudContentSourceID, value); }
+        }
+
         public decimal MinimumValue
         {
             get { return nudMinimumValue.Value; }
@@ -345,18 +357,6 @@ namespace PLManager
         {
             get { return nudMaximumValue.Value; }
             set { SetNumericValue(nudMaximumValue, value); }
-        }
-
-        public int ProductAttributeTypeID
-        {
-            get { return (int)nudProductAttributeTypeID.Value; }
-            set { SetNumericValue(nudProductAttributeTypeID, value); }
-        }
-
-        public int ContentSourceID
-        {
-            get { return (int)nudContentSourceID.Value; }
-            set { SetNumericValue(nudContentSourceID, value); }
         }
 
         public int ContentDestinationID
@@ -500,12 +500,12 @@ namespace PLManager
             Notes = record.Notes;
             BeginTextPad = record.BeginTextPad;
             EndTextPad = record.EndTextPad;
+            ProductAttributeTypeID = record.ProductAttributeTypeID;
             MinimumLength = record.MinimumLength;
             MaximumLength = record.MaximumLength;
+            ContentSourceID = record.ContentSourceID;
             MinimumValue = record.MinimumValue;
             MaximumValue = record.MaximumValue;
-            ProductAttributeTypeID = record.ProductAttributeTypeID;
-            ContentSourceID = record.ContentSourceID;
             ContentDestinationID = record.ContentDestinationID;
             BeginLocationBoundary = record.BeginLocationBoundary;
             EndLocationBoundary = record.EndLocationBoundary;
@@ -601,75 +601,75 @@ namespace PLManager
             this.lblSequenceID = new System.Windows.Forms.Label();
             this.lblParseDefinitionItemIDCaption = new System.Windows.Forms.Label();
             this.lblParseDefinitionItemID = new System.Windows.Forms.Label();
-            this.lblParseDefinitionFieldCaption = new System.Windows.Forms.Label();
-            this.lblFieldEnrollmentCaption = new System.Windows.Forms.Label();
+            this.lblPendingApproval = new System.Windows.Forms.Label();
+            this.lblParseDefinitionField = new System.Windows.Forms.Label();
+            this.lblFieldEnrollment = new System.Windows.Forms.Label();
             this.lblBeginText = new System.Windows.Forms.Label();
             this.lblEndText = new System.Windows.Forms.Label();
-            this.lblBeginTextPad = new System.Windows.Forms.Label();
             this.lblRegularExpression = new System.Windows.Forms.Label();
             this.lblOverrideText = new System.Windows.Forms.Label();
-            this.lblEndTextPad = new System.Windows.Forms.Label();
-            this.lblMinimumLength = new System.Windows.Forms.Label();
             this.lblStartMarker = new System.Windows.Forms.Label();
             this.lblEndMarker = new System.Windows.Forms.Label();
-            this.lblMaximumLength = new System.Windows.Forms.Label();
             this.lblPrePendText = new System.Windows.Forms.Label();
             this.lblAppendText = new System.Windows.Forms.Label();
-            this.lblMinimumValue = new System.Windows.Forms.Label();
             this.lblFindText1 = new System.Windows.Forms.Label();
             this.lblReplaceText1 = new System.Windows.Forms.Label();
-            this.lblMaximumValue = new System.Windows.Forms.Label();
             this.lblFindText2 = new System.Windows.Forms.Label();
             this.lblReplaceText2 = new System.Windows.Forms.Label();
-            this.lblProductAttributeTypeID = new System.Windows.Forms.Label();
             this.lblFindText3 = new System.Windows.Forms.Label();
             this.lblReplaceText3 = new System.Windows.Forms.Label();
-            this.lblContentSourceID = new System.Windows.Forms.Label();
             this.lblFindText4 = new System.Windows.Forms.Label();
             this.lblReplaceText4 = new System.Windows.Forms.Label();
-            this.lblContentDestinationID = new System.Windows.Forms.Label();
             this.lblFindText5 = new System.Windows.Forms.Label();
             this.lblReplaceText5 = new System.Windows.Forms.Label();
             this.lblNotes = new System.Windows.Forms.Label();
             this.lblParsedData1 = new System.Windows.Forms.Label();
             this.lblParsedData2 = new System.Windows.Forms.Label();
-            this.lblPendingApproval = new System.Windows.Forms.Label();
+            this.lblBeginTextPad = new System.Windows.Forms.Label();
+            this.lblEndTextPad = new System.Windows.Forms.Label();
+            this.lblProductAttributeTypeID = new System.Windows.Forms.Label();
+            this.lblMinimumLength = new System.Windows.Forms.Label();
+            this.lblMaximumLength = new System.Windows.Forms.Label();
+            this.lblContentSourceID = new System.Windows.Forms.Label();
+            this.lblMinimumValue = new System.Windows.Forms.Label();
+            this.lblMaximumValue = new System.Windows.Forms.Label();
+            this.lblContentDestinationID = new System.Windows.Forms.Label();
             this.cboParseDefinitionField = new System.Windows.Forms.ComboBox();
             this.cboFieldEnrollment = new System.Windows.Forms.ComboBox();
             this.txtBeginText = new System.Windows.Forms.TextBox();
             this.txtEndText = new System.Windows.Forms.TextBox();
-            this.nudBeginTextPad = new System.Windows.Forms.NumericUpDown();
             this.txtRegularExpression = new System.Windows.Forms.TextBox();
             this.txtOverrideText = new System.Windows.Forms.TextBox();
-            this.nudEndTextPad = new System.Windows.Forms.NumericUpDown();
             this.chkBeginLocationBoundary = new System.Windows.Forms.CheckBox();
             this.txtBeginLocationBoundaryText = new System.Windows.Forms.TextBox();
             this.chkEndLocationBoundary = new System.Windows.Forms.CheckBox();
             this.txtEndLocationBoundaryText = new System.Windows.Forms.TextBox();
-            this.nudMinimumLength = new System.Windows.Forms.NumericUpDown();
             this.txtStartMarker = new System.Windows.Forms.TextBox();
             this.txtEndMarker = new System.Windows.Forms.TextBox();
-            this.nudMaximumLength = new System.Windows.Forms.NumericUpDown();
             this.txtPrePendText = new System.Windows.Forms.TextBox();
             this.txtAppendText = new System.Windows.Forms.TextBox();
-            this.nudMinimumValue = new System.Windows.Forms.NumericUpDown();
             this.txtFindText1 = new System.Windows.Forms.TextBox();
             this.txtReplaceText1 = new System.Windows.Forms.TextBox();
-            this.nudMaximumValue = new System.Windows.Forms.NumericUpDown();
             this.txtFindText2 = new System.Windows.Forms.TextBox();
             this.txtReplaceText2 = new System.Windows.Forms.TextBox();
-            this.nudProductAttributeTypeID = new System.Windows.Forms.NumericUpDown();
             this.txtFindText3 = new System.Windows.Forms.TextBox();
             this.txtReplaceText3 = new System.Windows.Forms.TextBox();
-            this.nudContentSourceID = new System.Windows.Forms.NumericUpDown();
             this.txtFindText4 = new System.Windows.Forms.TextBox();
             this.txtReplaceText4 = new System.Windows.Forms.TextBox();
-            this.nudContentDestinationID = new System.Windows.Forms.NumericUpDown();
             this.txtFindText5 = new System.Windows.Forms.TextBox();
             this.txtReplaceText5 = new System.Windows.Forms.TextBox();
             this.txtNotes = new System.Windows.Forms.TextBox();
             this.txtParsedData1 = new System.Windows.Forms.TextBox();
             this.txtParsedData2 = new System.Windows.Forms.TextBox();
+            this.nudBeginTextPad = new System.Windows.Forms.NumericUpDown();
+            this.nudEndTextPad = new System.Windows.Forms.NumericUpDown();
+            this.nudProductAttributeTypeID = new System.Windows.Forms.NumericUpDown();
+            this.nudMinimumLength = new System.Windows.Forms.NumericUpDown();
+            this.nudMaximumLength = new System.Windows.Forms.NumericUpDown();
+            this.nudContentSourceID = new System.Windows.Forms.NumericUpDown();
+            this.nudMinimumValue = new System.Windows.Forms.NumericUpDown();
+            this.nudMaximumValue = new System.Windows.Forms.NumericUpDown();
+            this.nudContentDestinationID = new System.Windows.Forms.NumericUpDown();
             this.chkRetrieveURLAndAppendData = new System.Windows.Forms.CheckBox();
             this.chkExists = new System.Windows.Forms.CheckBox();
             this.chkNotExists = new System.Windows.Forms.CheckBox();
@@ -687,411 +687,411 @@ namespace PLManager
             this.chkValidateNOHTMLTags = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.nudBeginTextPad)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEndTextPad)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudProductAttributeTypeID)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMinimumLength)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaximumLength)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudContentSourceID)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMinimumValue)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaximumValue)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudProductAttributeTypeID)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudContentSourceID)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudContentDestinationID)).BeginInit();
             this.SuspendLayout();
             // 
             // cboParseDefinitionField
             // 
             this.cboParseDefinitionField.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboParseDefinitionField.Location = new System.Drawing.Point(272, 3);
+            this.cboParseDefinitionField.Location = new System.Drawing.Point(124, 28);
             this.cboParseDefinitionField.Name = "cboParseDefinitionField";
-            this.cboParseDefinitionField.Size = new System.Drawing.Size(224, 21);
+            this.cboParseDefinitionField.Size = new System.Drawing.Size(184, 21);
             this.cboParseDefinitionField.TabIndex = 0;
             // 
             // cboFieldEnrollment
             // 
             this.cboFieldEnrollment.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboFieldEnrollment.Location = new System.Drawing.Point(572, 3);
+            this.cboFieldEnrollment.Location = new System.Drawing.Point(424, 28);
             this.cboFieldEnrollment.Name = "cboFieldEnrollment";
-            this.cboFieldEnrollment.Size = new System.Drawing.Size(104, 21);
+            this.cboFieldEnrollment.Size = new System.Drawing.Size(208, 21);
             this.cboFieldEnrollment.TabIndex = 1;
             // 
             // txtBeginText
             // 
-            this.txtBeginText.Location = new System.Drawing.Point(112, 30);
+            this.txtBeginText.Location = new System.Drawing.Point(124, 54);
             this.txtBeginText.Name = "txtBeginText";
-            this.txtBeginText.Size = new System.Drawing.Size(190, 20);
+            this.txtBeginText.Size = new System.Drawing.Size(184, 20);
             this.txtBeginText.TabIndex = 2;
             // 
             // txtEndText
             // 
-            this.txtEndText.Location = new System.Drawing.Point(416, 30);
+            this.txtEndText.Location = new System.Drawing.Point(424, 54);
             this.txtEndText.Name = "txtEndText";
-            this.txtEndText.Size = new System.Drawing.Size(190, 20);
+            this.txtEndText.Size = new System.Drawing.Size(208, 20);
             this.txtEndText.TabIndex = 3;
+            // 
+            // txtRegularExpression
+            // 
+            this.txtRegularExpression.Location = new System.Drawing.Point(124, 80);
+            this.txtRegularExpression.Name = "txtRegularExpression";
+            this.txtRegularExpression.Size = new System.Drawing.Size(184, 20);
+            this.txtRegularExpression.TabIndex = 4;
+            // 
+            // txtOverrideText
+            // 
+            this.txtOverrideText.Location = new System.Drawing.Point(424, 80);
+            this.txtOverrideText.Name = "txtOverrideText";
+            this.txtOverrideText.Size = new System.Drawing.Size(208, 20);
+            this.txtOverrideText.TabIndex = 5;
+            // 
+            // chkBeginLocationBoundary
+            // 
+            this.chkBeginLocationBoundary.Location = new System.Drawing.Point(4, 106);
+            this.chkBeginLocationBoundary.Name = "chkBeginLocationBoundary";
+            this.chkBeginLocationBoundary.Size = new System.Drawing.Size(116, 20);
+            this.chkBeginLocationBoundary.TabIndex = 6;
+            this.chkBeginLocationBoundary.Text = "Begin Boundary";
+            // 
+            // txtBeginLocationBoundaryText
+            // 
+            this.txtBeginLocationBoundaryText.Location = new System.Drawing.Point(124, 106);
+            this.txtBeginLocationBoundaryText.Name = "txtBeginLocationBoundaryText";
+            this.txtBeginLocationBoundaryText.Size = new System.Drawing.Size(184, 20);
+            this.txtBeginLocationBoundaryText.TabIndex = 7;
+            // 
+            // chkEndLocationBoundary
+            // 
+            this.chkEndLocationBoundary.Location = new System.Drawing.Point(314, 106);
+            this.chkEndLocationBoundary.Name = "chkEndLocationBoundary";
+            this.chkEndLocationBoundary.Size = new System.Drawing.Size(108, 20);
+            this.chkEndLocationBoundary.TabIndex = 8;
+            this.chkEndLocationBoundary.Text = "End Boundary";
+            // 
+            // txtEndLocationBoundaryText
+            // 
+            this.txtEndLocationBoundaryText.Location = new System.Drawing.Point(424, 106);
+            this.txtEndLocationBoundaryText.Name = "txtEndLocationBoundaryText";
+            this.txtEndLocationBoundaryText.Size = new System.Drawing.Size(208, 20);
+            this.txtEndLocationBoundaryText.TabIndex = 9;
+            // 
+            // txtStartMarker
+            // 
+            this.txtStartMarker.Location = new System.Drawing.Point(124, 132);
+            this.txtStartMarker.Name = "txtStartMarker";
+            this.txtStartMarker.Size = new System.Drawing.Size(184, 20);
+            this.txtStartMarker.TabIndex = 10;
+            // 
+            // txtEndMarker
+            // 
+            this.txtEndMarker.Location = new System.Drawing.Point(424, 132);
+            this.txtEndMarker.Name = "txtEndMarker";
+            this.txtEndMarker.Size = new System.Drawing.Size(208, 20);
+            this.txtEndMarker.TabIndex = 11;
+            // 
+            // txtPrePendText
+            // 
+            this.txtPrePendText.Location = new System.Drawing.Point(124, 158);
+            this.txtPrePendText.Name = "txtPrePendText";
+            this.txtPrePendText.Size = new System.Drawing.Size(184, 20);
+            this.txtPrePendText.TabIndex = 12;
+            // 
+            // txtAppendText
+            // 
+            this.txtAppendText.Location = new System.Drawing.Point(424, 158);
+            this.txtAppendText.Name = "txtAppendText";
+            this.txtAppendText.Size = new System.Drawing.Size(208, 20);
+            this.txtAppendText.TabIndex = 13;
+            // 
+            // txtFindText1
+            // 
+            this.txtFindText1.Location = new System.Drawing.Point(124, 184);
+            this.txtFindText1.Name = "txtFindText1";
+            this.txtFindText1.Size = new System.Drawing.Size(184, 20);
+            this.txtFindText1.TabIndex = 14;
+            // 
+            // txtReplaceText1
+            // 
+            this.txtReplaceText1.Location = new System.Drawing.Point(424, 184);
+            this.txtReplaceText1.Name = "txtReplaceText1";
+            this.txtReplaceText1.Size = new System.Drawing.Size(208, 20);
+            this.txtReplaceText1.TabIndex = 15;
+            // 
+            // txtFindText2
+            // 
+            this.txtFindText2.Location = new System.Drawing.Point(124, 210);
+            this.txtFindText2.Name = "txtFindText2";
+            this.txtFindText2.Size = new System.Drawing.Size(184, 20);
+            this.txtFindText2.TabIndex = 16;
+            // 
+            // txtReplaceText2
+            // 
+            this.txtReplaceText2.Location = new System.Drawing.Point(424, 210);
+            this.txtReplaceText2.Name = "txtReplaceText2";
+            this.txtReplaceText2.Size = new System.Drawing.Size(208, 20);
+            this.txtReplaceText2.TabIndex = 17;
+            // 
+            // txtFindText3
+            // 
+            this.txtFindText3.Location = new System.Drawing.Point(124, 236);
+            this.txtFindText3.Name = "txtFindText3";
+            this.txtFindText3.Size = new System.Drawing.Size(184, 20);
+            this.txtFindText3.TabIndex = 18;
+            // 
+            // txtReplaceText3
+            // 
+            this.txtReplaceText3.Location = new System.Drawing.Point(424, 236);
+            this.txtReplaceText3.Name = "txtReplaceText3";
+            this.txtReplaceText3.Size = new System.Drawing.Size(208, 20);
+            this.txtReplaceText3.TabIndex = 19;
+            // 
+            // txtFindText4
+            // 
+            this.txtFindText4.Location = new System.Drawing.Point(124, 262);
+            this.txtFindText4.Name = "txtFindText4";
+            this.txtFindText4.Size = new System.Drawing.Size(184, 20);
+            this.txtFindText4.TabIndex = 20;
+            // 
+            // txtReplaceText4
+            // 
+            this.txtReplaceText4.Location = new System.Drawing.Point(424, 262);
+            this.txtReplaceText4.Name = "txtReplaceText4";
+            this.txtReplaceText4.Size = new System.Drawing.Size(208, 20);
+            this.txtReplaceText4.TabIndex = 21;
+            // 
+            // txtFindText5
+            // 
+            this.txtFindText5.Location = new System.Drawing.Point(124, 288);
+            this.txtFindText5.Name = "txtFindText5";
+            this.txtFindText5.Size = new System.Drawing.Size(184, 20);
+            this.txtFindText5.TabIndex = 22;
+            // 
+            // txtReplaceText5
+            // 
+            this.txtReplaceText5.Location = new System.Drawing.Point(424, 288);
+            this.txtReplaceText5.Name = "txtReplaceText5";
+            this.txtReplaceText5.Size = new System.Drawing.Size(208, 20);
+            this.txtReplaceText5.TabIndex = 23;
+            // 
+            // txtNotes
+            // 
+            this.txtNotes.Location = new System.Drawing.Point(124, 314);
+            this.txtNotes.Name = "txtNotes";
+            this.txtNotes.Size = new System.Drawing.Size(508, 20);
+            this.txtNotes.TabIndex = 24;
+            // 
+            // txtParsedData1
+            // 
+            this.txtParsedData1.Location = new System.Drawing.Point(124, 340);
+            this.txtParsedData1.Name = "txtParsedData1";
+            this.txtParsedData1.ReadOnly = true;
+            this.txtParsedData1.Size = new System.Drawing.Size(184, 20);
+            this.txtParsedData1.TabIndex = 25;
+            // 
+            // txtParsedData2
+            // 
+            this.txtParsedData2.Location = new System.Drawing.Point(424, 340);
+            this.txtParsedData2.Name = "txtParsedData2";
+            this.txtParsedData2.ReadOnly = true;
+            this.txtParsedData2.Size = new System.Drawing.Size(208, 20);
+            this.txtParsedData2.TabIndex = 26;
             // 
             // nudBeginTextPad
             // 
-            this.nudBeginTextPad.Location = new System.Drawing.Point(720, 30);
+            this.nudBeginTextPad.Location = new System.Drawing.Point(128, 370);
             this.nudBeginTextPad.Maximum = new decimal(100000);
             this.nudBeginTextPad.Minimum = new decimal(-100000);
             this.nudBeginTextPad.Name = "nudBeginTextPad";
             this.nudBeginTextPad.Size = new System.Drawing.Size(76, 20);
-            this.nudBeginTextPad.TabIndex = 4;
-            // 
-            // txtRegularExpression
-            // 
-            this.txtRegularExpression.Location = new System.Drawing.Point(112, 56);
-            this.txtRegularExpression.Name = "txtRegularExpression";
-            this.txtRegularExpression.Size = new System.Drawing.Size(190, 20);
-            this.txtRegularExpression.TabIndex = 5;
-            // 
-            // txtOverrideText
-            // 
-            this.txtOverrideText.Location = new System.Drawing.Point(416, 56);
-            this.txtOverrideText.Name = "txtOverrideText";
-            this.txtOverrideText.Size = new System.Drawing.Size(190, 20);
-            this.txtOverrideText.TabIndex = 6;
+            this.nudBeginTextPad.TabIndex = 27;
             // 
             // nudEndTextPad
             // 
-            this.nudEndTextPad.Location = new System.Drawing.Point(720, 56);
+            this.nudEndTextPad.Location = new System.Drawing.Point(336, 370);
             this.nudEndTextPad.Maximum = new decimal(100000);
             this.nudEndTextPad.Minimum = new decimal(-100000);
             this.nudEndTextPad.Name = "nudEndTextPad";
             this.nudEndTextPad.Size = new System.Drawing.Size(76, 20);
-            this.nudEndTextPad.TabIndex = 7;
-            // 
-            // chkBeginLocationBoundary
-            // 
-            this.chkBeginLocationBoundary.Location = new System.Drawing.Point(4, 82);
-            this.chkBeginLocationBoundary.Name = "chkBeginLocationBoundary";
-            this.chkBeginLocationBoundary.Size = new System.Drawing.Size(104, 20);
-            this.chkBeginLocationBoundary.TabIndex = 8;
-            this.chkBeginLocationBoundary.Text = "Begin Boundary:";
-            // 
-            // txtBeginLocationBoundaryText
-            // 
-            this.txtBeginLocationBoundaryText.Location = new System.Drawing.Point(112, 82);
-            this.txtBeginLocationBoundaryText.Name = "txtBeginLocationBoundaryText";
-            this.txtBeginLocationBoundaryText.Size = new System.Drawing.Size(190, 20);
-            this.txtBeginLocationBoundaryText.TabIndex = 9;
-            // 
-            // chkEndLocationBoundary
-            // 
-            this.chkEndLocationBoundary.Location = new System.Drawing.Point(308, 82);
-            this.chkEndLocationBoundary.Name = "chkEndLocationBoundary";
-            this.chkEndLocationBoundary.Size = new System.Drawing.Size(104, 20);
-            this.chkEndLocationBoundary.TabIndex = 10;
-            this.chkEndLocationBoundary.Text = "End Boundary:";
-            // 
-            // txtEndLocationBoundaryText
-            // 
-            this.txtEndLocationBoundaryText.Location = new System.Drawing.Point(416, 82);
-            this.txtEndLocationBoundaryText.Name = "txtEndLocationBoundaryText";
-            this.txtEndLocationBoundaryText.Size = new System.Drawing.Size(190, 20);
-            this.txtEndLocationBoundaryText.TabIndex = 11;
-            // 
-            // nudMinimumLength
-            // 
-            this.nudMinimumLength.Location = new System.Drawing.Point(720, 82);
-            this.nudMinimumLength.Maximum = new decimal(1000000);
-            this.nudMinimumLength.Minimum = new decimal(0);
-            this.nudMinimumLength.Name = "nudMinimumLength";
-            this.nudMinimumLength.Size = new System.Drawing.Size(76, 20);
-            this.nudMinimumLength.TabIndex = 12;
-            // 
-            // txtStartMarker
-            // 
-            this.txtStartMarker.Location = new System.Drawing.Point(112, 108);
-            this.txtStartMarker.Name = "txtStartMarker";
-            this.txtStartMarker.Size = new System.Drawing.Size(190, 20);
-            this.txtStartMarker.TabIndex = 13;
-            // 
-            // txtEndMarker
-            // 
-            this.txtEndMarker.Location = new System.Drawing.Point(416, 108);
-            this.txtEndMarker.Name = "txtEndMarker";
-            this.txtEndMarker.Size = new System.Drawing.Size(190, 20);
-            this.txtEndMarker.TabIndex = 14;
-            // 
-            // nudMaximumLength
-            // 
-            this.nudMaximumLength.Location = new System.Drawing.Point(720, 108);
-            this.nudMaximumLength.Maximum = new decimal(1000000);
-            this.nudMaximumLength.Minimum = new decimal(0);
-            this.nudMaximumLength.Name = "nudMaximumLength";
-            this.nudMaximumLength.Size = new System.Drawing.Size(76, 20);
-            this.nudMaximumLength.TabIndex = 15;
-            // 
-            // txtPrePendText
-            // 
-            this.txtPrePendText.Location = new System.Drawing.Point(112, 134);
-            this.txtPrePendText.Name = "txtPrePendText";
-            this.txtPrePendText.Size = new System.Drawing.Size(190, 20);
-            this.txtPrePendText.TabIndex = 16;
-            // 
-            // txtAppendText
-            // 
-            this.txtAppendText.Location = new System.Drawing.Point(416, 134);
-            this.txtAppendText.Name = "txtAppendText";
-            this.txtAppendText.Size = new System.Drawing.Size(190, 20);
-            this.txtAppendText.TabIndex = 17;
-            // 
-            // nudMinimumValue
-            // 
-            this.nudMinimumValue.DecimalPlaces = 2;
-            this.nudMinimumValue.Location = new System.Drawing.Point(720, 134);
-            this.nudMinimumValue.Maximum = new decimal(1000000000);
-            this.nudMinimumValue.Minimum = new decimal(-1000000000);
-            this.nudMinimumValue.Name = "nudMinimumValue";
-            this.nudMinimumValue.Size = new System.Drawing.Size(76, 20);
-            this.nudMinimumValue.TabIndex = 18;
-            // 
-            // txtFindText1
-            // 
-            this.txtFindText1.Location = new System.Drawing.Point(112, 160);
-            this.txtFindText1.Name = "txtFindText1";
-            this.txtFindText1.Size = new System.Drawing.Size(190, 20);
-            this.txtFindText1.TabIndex = 19;
-            // 
-            // txtReplaceText1
-            // 
-            this.txtReplaceText1.Location = new System.Drawing.Point(416, 160);
-            this.txtReplaceText1.Name = "txtReplaceText1";
-            this.txtReplaceText1.Size = new System.Drawing.Size(190, 20);
-            this.txtReplaceText1.TabIndex = 20;
-            // 
-            // nudMaximumValue
-            // 
-            this.nudMaximumValue.DecimalPlaces = 2;
-            this.nudMaximumValue.Location = new System.Drawing.Point(720, 160);
-            this.nudMaximumValue.Maximum = new decimal(1000000000);
-            this.nudMaximumValue.Minimum = new decimal(-1000000000);
-            this.nudMaximumValue.Name = "nudMaximumValue";
-            this.nudMaximumValue.Size = new System.Drawing.Size(76, 20);
-            this.nudMaximumValue.TabIndex = 21;
-            // 
-            // txtFindText2
-            // 
-            this.txtFindText2.Location = new System.Drawing.Point(112, 186);
-            this.txtFindText2.Name = "txtFindText2";
-            this.txtFindText2.Size = new System.Drawing.Size(190, 20);
-            this.txtFindText2.TabIndex = 22;
-            // 
-            // txtReplaceText2
-            // 
-            this.txtReplaceText2.Location = new System.Drawing.Point(416, 186);
-            this.txtReplaceText2.Name = "txtReplaceText2";
-            this.txtReplaceText2.Size = new System.Drawing.Size(190, 20);
-            this.txtReplaceText2.TabIndex = 23;
+            this.nudEndTextPad.TabIndex = 28;
             // 
             // nudProductAttributeTypeID
             // 
-            this.nudProductAttributeTypeID.Location = new System.Drawing.Point(720, 186);
+            this.nudProductAttributeTypeID.Location = new System.Drawing.Point(556, 370);
             this.nudProductAttributeTypeID.Maximum = new decimal(1000000);
             this.nudProductAttributeTypeID.Minimum = new decimal(0);
             this.nudProductAttributeTypeID.Name = "nudProductAttributeTypeID";
             this.nudProductAttributeTypeID.Size = new System.Drawing.Size(76, 20);
-            this.nudProductAttributeTypeID.TabIndex = 24;
+            this.nudProductAttributeTypeID.TabIndex = 29;
             // 
-            // txtFindText3
+            // nudMinimumLength
             // 
-            this.txtFindText3.Location = new System.Drawing.Point(112, 212);
-            this.txtFindText3.Name = "txtFindText3";
-            this.txtFindText3.Size = new System.Drawing.Size(190, 20);
-            this.txtFindText3.TabIndex = 25;
+            this.nudMinimumLength.Location = new System.Drawing.Point(128, 396);
+            this.nudMinimumLength.Maximum = new decimal(1000000);
+            this.nudMinimumLength.Minimum = new decimal(0);
+            this.nudMinimumLength.Name = "nudMinimumLength";
+            this.nudMinimumLength.Size = new System.Drawing.Size(76, 20);
+            this.nudMinimumLength.TabIndex = 30;
             // 
-            // txtReplaceText3
+            // nudMaximumLength
             // 
-            this.txtReplaceText3.Location = new System.Drawing.Point(416, 212);
-            this.txtReplaceText3.Name = "txtReplaceText3";
-            this.txtReplaceText3.Size = new System.Drawing.Size(190, 20);
-            this.txtReplaceText3.TabIndex = 26;
+            this.nudMaximumLength.Location = new System.Drawing.Point(336, 396);
+            this.nudMaximumLength.Maximum = new decimal(1000000);
+            this.nudMaximumLength.Minimum = new decimal(0);
+            this.nudMaximumLength.Name = "nudMaximumLength";
+            this.nudMaximumLength.Size = new System.Drawing.Size(76, 20);
+            this.nudMaximumLength.TabIndex = 31;
             // 
             // nudContentSourceID
             // 
-            this.nudContentSourceID.Location = new System.Drawing.Point(720, 212);
+            this.nudContentSourceID.Location = new System.Drawing.Point(556, 396);
             this.nudContentSourceID.Maximum = new decimal(5);
             this.nudContentSourceID.Minimum = new decimal(0);
             this.nudContentSourceID.Name = "nudContentSourceID";
             this.nudContentSourceID.Size = new System.Drawing.Size(76, 20);
-            this.nudContentSourceID.TabIndex = 27;
+            this.nudContentSourceID.TabIndex = 32;
             this.nudContentSourceID.Value = new decimal(1);
             // 
-            // txtFindText4
+            // nudMinimumValue
             // 
-            this.txtFindText4.Location = new System.Drawing.Point(112, 238);
-            this.txtFindText4.Name = "txtFindText4";
-            this.txtFindText4.Size = new System.Drawing.Size(190, 20);
-            this.txtFindText4.TabIndex = 28;
+            this.nudMinimumValue.DecimalPlaces = 2;
+            this.nudMinimumValue.Location = new System.Drawing.Point(128, 422);
+            this.nudMinimumValue.Maximum = new decimal(1000000000);
+            this.nudMinimumValue.Minimum = new decimal(-1000000000);
+            this.nudMinimumValue.Name = "nudMinimumValue";
+            this.nudMinimumValue.Size = new System.Drawing.Size(76, 20);
+            this.nudMinimumValue.TabIndex = 33;
             // 
-            // txtReplaceText4
+            // nudMaximumValue
             // 
-            this.txtReplaceText4.Location = new System.Drawing.Point(416, 238);
-            this.txtReplaceText4.Name = "txtReplaceText4";
-            this.txtReplaceText4.Size = new System.Drawing.Size(190, 20);
-            this.txtReplaceText4.TabIndex = 29;
+            this.nudMaximumValue.DecimalPlaces = 2;
+            this.nudMaximumValue.Location = new System.Drawing.Point(336, 422);
+            this.nudMaximumValue.Maximum = new decimal(1000000000);
+            this.nudMaximumValue.Minimum = new decimal(-1000000000);
+            this.nudMaximumValue.Name = "nudMaximumValue";
+            this.nudMaximumValue.Size = new System.Drawing.Size(76, 20);
+            this.nudMaximumValue.TabIndex = 34;
             // 
             // nudContentDestinationID
             // 
-            this.nudContentDestinationID.Location = new System.Drawing.Point(720, 238);
+            this.nudContentDestinationID.Location = new System.Drawing.Point(556, 422);
             this.nudContentDestinationID.Maximum = new decimal(5);
             this.nudContentDestinationID.Minimum = new decimal(0);
             this.nudContentDestinationID.Name = "nudContentDestinationID";
             this.nudContentDestinationID.Size = new System.Drawing.Size(76, 20);
-            this.nudContentDestinationID.TabIndex = 30;
-            // 
-            // txtFindText5
-            // 
-            this.txtFindText5.Location = new System.Drawing.Point(112, 264);
-            this.txtFindText5.Name = "txtFindText5";
-            this.txtFindText5.Size = new System.Drawing.Size(190, 20);
-            this.txtFindText5.TabIndex = 31;
-            // 
-            // txtReplaceText5
-            // 
-            this.txtReplaceText5.Location = new System.Drawing.Point(416, 264);
-            this.txtReplaceText5.Name = "txtReplaceText5";
-            this.txtReplaceText5.Size = new System.Drawing.Size(190, 20);
-            this.txtReplaceText5.TabIndex = 32;
-            // 
-            // txtNotes
-            // 
-            this.txtNotes.Location = new System.Drawing.Point(112, 290);
-            this.txtNotes.Name = "txtNotes";
-            this.txtNotes.Size = new System.Drawing.Size(190, 20);
-            this.txtNotes.TabIndex = 33;
-            // 
-            // txtParsedData1
-            // 
-            this.txtParsedData1.Location = new System.Drawing.Point(416, 290);
-            this.txtParsedData1.Name = "txtParsedData1";
-            this.txtParsedData1.ReadOnly = true;
-            this.txtParsedData1.Size = new System.Drawing.Size(190, 20);
-            this.txtParsedData1.TabIndex = 34;
-            // 
-            // txtParsedData2
-            // 
-            this.txtParsedData2.Location = new System.Drawing.Point(720, 290);
-            this.txtParsedData2.Name = "txtParsedData2";
-            this.txtParsedData2.ReadOnly = true;
-            this.txtParsedData2.Size = new System.Drawing.Size(276, 20);
-            this.txtParsedData2.TabIndex = 35;
+            this.nudContentDestinationID.TabIndex = 35;
             // 
             // chkRetrieveURLAndAppendData
             // 
-            this.chkRetrieveURLAndAppendData.Location = new System.Drawing.Point(804, 30);
+            this.chkRetrieveURLAndAppendData.Location = new System.Drawing.Point(8, 452);
             this.chkRetrieveURLAndAppendData.Name = "chkRetrieveURLAndAppendData";
-            this.chkRetrieveURLAndAppendData.Size = new System.Drawing.Size(192, 17);
+            this.chkRetrieveURLAndAppendData.Size = new System.Drawing.Size(204, 18);
             this.chkRetrieveURLAndAppendData.TabIndex = 36;
             this.chkRetrieveURLAndAppendData.Text = "Retrieve URL And Append Data";
             // 
             // chkExists
             // 
-            this.chkExists.Location = new System.Drawing.Point(804, 47);
+            this.chkExists.Location = new System.Drawing.Point(8, 470);
             this.chkExists.Name = "chkExists";
-            this.chkExists.Size = new System.Drawing.Size(192, 17);
+            this.chkExists.Size = new System.Drawing.Size(204, 18);
             this.chkExists.TabIndex = 37;
             this.chkExists.Text = "Exists";
             // 
             // chkNotExists
             // 
-            this.chkNotExists.Location = new System.Drawing.Point(804, 64);
+            this.chkNotExists.Location = new System.Drawing.Point(8, 488);
             this.chkNotExists.Name = "chkNotExists";
-            this.chkNotExists.Size = new System.Drawing.Size(192, 17);
+            this.chkNotExists.Size = new System.Drawing.Size(204, 18);
             this.chkNotExists.TabIndex = 38;
             this.chkNotExists.Text = "Not Exists";
             // 
             // chkIgnoreCase
             // 
-            this.chkIgnoreCase.Location = new System.Drawing.Point(804, 81);
+            this.chkIgnoreCase.Location = new System.Drawing.Point(8, 506);
             this.chkIgnoreCase.Name = "chkIgnoreCase";
-            this.chkIgnoreCase.Size = new System.Drawing.Size(192, 17);
+            this.chkIgnoreCase.Size = new System.Drawing.Size(204, 18);
             this.chkIgnoreCase.TabIndex = 39;
             this.chkIgnoreCase.Text = "Ignore Case";
             // 
             // chkRemoveHTMLTags
             // 
-            this.chkRemoveHTMLTags.Location = new System.Drawing.Point(804, 98);
+            this.chkRemoveHTMLTags.Location = new System.Drawing.Point(8, 524);
             this.chkRemoveHTMLTags.Name = "chkRemoveHTMLTags";
-            this.chkRemoveHTMLTags.Size = new System.Drawing.Size(192, 17);
+            this.chkRemoveHTMLTags.Size = new System.Drawing.Size(204, 18);
             this.chkRemoveHTMLTags.TabIndex = 40;
             this.chkRemoveHTMLTags.Text = "Remove HTML Tags";
             // 
             // chkRemoveWhiteSpace
             // 
-            this.chkRemoveWhiteSpace.Location = new System.Drawing.Point(804, 115);
+            this.chkRemoveWhiteSpace.Location = new System.Drawing.Point(216, 452);
             this.chkRemoveWhiteSpace.Name = "chkRemoveWhiteSpace";
-            this.chkRemoveWhiteSpace.Size = new System.Drawing.Size(192, 17);
+            this.chkRemoveWhiteSpace.Size = new System.Drawing.Size(204, 18);
             this.chkRemoveWhiteSpace.TabIndex = 41;
             this.chkRemoveWhiteSpace.Text = "Remove White Space";
             // 
             // chkRemoveNumbers
             // 
-            this.chkRemoveNumbers.Location = new System.Drawing.Point(804, 132);
+            this.chkRemoveNumbers.Location = new System.Drawing.Point(216, 470);
             this.chkRemoveNumbers.Name = "chkRemoveNumbers";
-            this.chkRemoveNumbers.Size = new System.Drawing.Size(192, 17);
+            this.chkRemoveNumbers.Size = new System.Drawing.Size(204, 18);
             this.chkRemoveNumbers.TabIndex = 42;
             this.chkRemoveNumbers.Text = "Remove Numbers";
             // 
             // chkRemoveCharacters
             // 
-            this.chkRemoveCharacters.Location = new System.Drawing.Point(804, 149);
+            this.chkRemoveCharacters.Location = new System.Drawing.Point(216, 488);
             this.chkRemoveCharacters.Name = "chkRemoveCharacters";
-            this.chkRemoveCharacters.Size = new System.Drawing.Size(192, 17);
+            this.chkRemoveCharacters.Size = new System.Drawing.Size(204, 18);
             this.chkRemoveCharacters.TabIndex = 43;
             this.chkRemoveCharacters.Text = "Remove Characters";
             // 
             // chkTranslateHTMLEncoding
             // 
-            this.chkTranslateHTMLEncoding.Location = new System.Drawing.Point(804, 166);
+            this.chkTranslateHTMLEncoding.Location = new System.Drawing.Point(216, 506);
             this.chkTranslateHTMLEncoding.Name = "chkTranslateHTMLEncoding";
-            this.chkTranslateHTMLEncoding.Size = new System.Drawing.Size(192, 17);
+            this.chkTranslateHTMLEncoding.Size = new System.Drawing.Size(204, 18);
             this.chkTranslateHTMLEncoding.TabIndex = 44;
             this.chkTranslateHTMLEncoding.Text = "Translate HTML Encoding";
             // 
             // chkConvertCurrency
             // 
-            this.chkConvertCurrency.Location = new System.Drawing.Point(804, 183);
+            this.chkConvertCurrency.Location = new System.Drawing.Point(216, 524);
             this.chkConvertCurrency.Name = "chkConvertCurrency";
-            this.chkConvertCurrency.Size = new System.Drawing.Size(192, 17);
+            this.chkConvertCurrency.Size = new System.Drawing.Size(204, 18);
             this.chkConvertCurrency.TabIndex = 45;
             this.chkConvertCurrency.Text = "Convert Currency";
             // 
             // chkValidateNumericData
             // 
-            this.chkValidateNumericData.Location = new System.Drawing.Point(804, 200);
+            this.chkValidateNumericData.Location = new System.Drawing.Point(424, 452);
             this.chkValidateNumericData.Name = "chkValidateNumericData";
-            this.chkValidateNumericData.Size = new System.Drawing.Size(192, 17);
+            this.chkValidateNumericData.Size = new System.Drawing.Size(204, 18);
             this.chkValidateNumericData.TabIndex = 46;
             this.chkValidateNumericData.Text = "Validate Numeric Data";
             // 
             // chkValidateCharacterData
             // 
-            this.chkValidateCharacterData.Location = new System.Drawing.Point(804, 217);
+            this.chkValidateCharacterData.Location = new System.Drawing.Point(424, 470);
             this.chkValidateCharacterData.Name = "chkValidateCharacterData";
-            this.chkValidateCharacterData.Size = new System.Drawing.Size(192, 17);
+            this.chkValidateCharacterData.Size = new System.Drawing.Size(204, 18);
             this.chkValidateCharacterData.TabIndex = 47;
             this.chkValidateCharacterData.Text = "Validate Character Data";
             // 
             // chkValidateDate
             // 
-            this.chkValidateDate.Location = new System.Drawing.Point(804, 234);
+            this.chkValidateDate.Location = new System.Drawing.Point(424, 488);
             this.chkValidateDate.Name = "chkValidateDate";
-            this.chkValidateDate.Size = new System.Drawing.Size(192, 17);
+            this.chkValidateDate.Size = new System.Drawing.Size(204, 18);
             this.chkValidateDate.TabIndex = 48;
             this.chkValidateDate.Text = "Validate Date";
             // 
             // chkValidateURL
             // 
-            this.chkValidateURL.Location = new System.Drawing.Point(804, 251);
+            this.chkValidateURL.Location = new System.Drawing.Point(424, 506);
             this.chkValidateURL.Name = "chkValidateURL";
-            this.chkValidateURL.Size = new System.Drawing.Size(192, 17);
+            this.chkValidateURL.Size = new System.Drawing.Size(204, 18);
             this.chkValidateURL.TabIndex = 49;
             this.chkValidateURL.Text = "Validate URL";
             // 
             // chkValidateNOHTMLTags
             // 
-            this.chkValidateNOHTMLTags.Location = new System.Drawing.Point(804, 268);
+            this.chkValidateNOHTMLTags.Location = new System.Drawing.Point(424, 524);
             this.chkValidateNOHTMLTags.Name = "chkValidateNOHTMLTags";
-            this.chkValidateNOHTMLTags.Size = new System.Drawing.Size(192, 17);
+            this.chkValidateNOHTMLTags.Size = new System.Drawing.Size(204, 18);
             this.chkValidateNOHTMLTags.TabIndex = 50;
             this.chkValidateNOHTMLTags.Text = "Validate No HTML Tags";
             // 
@@ -1099,337 +1099,337 @@ namespace PLManager
             // 
             this.lblSequenceIDCaption.Location = new System.Drawing.Point(4, 6);
             this.lblSequenceIDCaption.Name = "lblSequenceIDCaption";
-            this.lblSequenceIDCaption.Size = new System.Drawing.Size(72, 16);
+            this.lblSequenceIDCaption.Size = new System.Drawing.Size(80, 16);
             this.lblSequenceIDCaption.TabIndex = 51;
             this.lblSequenceIDCaption.Text = "Sequence ID:";
-            this.lblSequenceIDCaption.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblSequenceIDCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblSequenceID
             // 
-            this.lblSequenceID.Location = new System.Drawing.Point(76, 6);
+            this.lblSequenceID.Location = new System.Drawing.Point(84, 6);
             this.lblSequenceID.Name = "lblSequenceID";
-            this.lblSequenceID.Size = new System.Drawing.Size(36, 16);
+            this.lblSequenceID.Size = new System.Drawing.Size(40, 16);
             this.lblSequenceID.TabIndex = 52;
             this.lblSequenceID.Text = "0";
             this.lblSequenceID.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblParseDefinitionItemIDCaption
             // 
-            this.lblParseDefinitionItemIDCaption.Location = new System.Drawing.Point(116, 6);
+            this.lblParseDefinitionItemIDCaption.Location = new System.Drawing.Point(128, 6);
             this.lblParseDefinitionItemIDCaption.Name = "lblParseDefinitionItemIDCaption";
-            this.lblParseDefinitionItemIDCaption.Size = new System.Drawing.Size(48, 16);
+            this.lblParseDefinitionItemIDCaption.Size = new System.Drawing.Size(56, 16);
             this.lblParseDefinitionItemIDCaption.TabIndex = 53;
             this.lblParseDefinitionItemIDCaption.Text = "Item ID:";
-            this.lblParseDefinitionItemIDCaption.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblParseDefinitionItemIDCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblParseDefinitionItemID
             // 
-            this.lblParseDefinitionItemID.Location = new System.Drawing.Point(164, 6);
+            this.lblParseDefinitionItemID.Location = new System.Drawing.Point(184, 6);
             this.lblParseDefinitionItemID.Name = "lblParseDefinitionItemID";
             this.lblParseDefinitionItemID.Size = new System.Drawing.Size(64, 16);
             this.lblParseDefinitionItemID.TabIndex = 54;
             this.lblParseDefinitionItemID.Text = "0";
             this.lblParseDefinitionItemID.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // lblParseDefinitionFieldCaption
+            // lblPendingApproval
             // 
-            this.lblParseDefinitionFieldCaption.Location = new System.Drawing.Point(232, 6);
-            this.lblParseDefinitionFieldCaption.Name = "lblParseDefinitionFieldCaption";
-            this.lblParseDefinitionFieldCaption.Size = new System.Drawing.Size(40, 16);
-            this.lblParseDefinitionFieldCaption.TabIndex = 55;
-            this.lblParseDefinitionFieldCaption.Text = "Field:";
-            this.lblParseDefinitionFieldCaption.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblPendingApproval.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPendingApproval.ForeColor = System.Drawing.Color.DarkRed;
+            this.lblPendingApproval.Location = new System.Drawing.Point(318, 6);
+            this.lblPendingApproval.Name = "lblPendingApproval";
+            this.lblPendingApproval.Size = new System.Drawing.Size(200, 16);
+            this.lblPendingApproval.TabIndex = 55;
+            this.lblPendingApproval.Text = "Waiting for approval";
+            this.lblPendingApproval.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblPendingApproval.Visible = false;
             // 
-            // lblFieldEnrollmentCaption
+            // lblParseDefinitionField
             // 
-            this.lblFieldEnrollmentCaption.Location = new System.Drawing.Point(504, 6);
-            this.lblFieldEnrollmentCaption.Name = "lblFieldEnrollmentCaption";
-            this.lblFieldEnrollmentCaption.Size = new System.Drawing.Size(68, 16);
-            this.lblFieldEnrollmentCaption.TabIndex = 56;
-            this.lblFieldEnrollmentCaption.Text = "Enrollment:";
-            this.lblFieldEnrollmentCaption.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblParseDefinitionField.Location = new System.Drawing.Point(4, 31);
+            this.lblParseDefinitionField.Name = "lblParseDefinitionField";
+            this.lblParseDefinitionField.Size = new System.Drawing.Size(116, 16);
+            this.lblParseDefinitionField.TabIndex = 56;
+            this.lblParseDefinitionField.Text = "Field:";
+            this.lblParseDefinitionField.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblFieldEnrollment
+            // 
+            this.lblFieldEnrollment.Location = new System.Drawing.Point(314, 31);
+            this.lblFieldEnrollment.Name = "lblFieldEnrollment";
+            this.lblFieldEnrollment.Size = new System.Drawing.Size(108, 16);
+            this.lblFieldEnrollment.TabIndex = 57;
+            this.lblFieldEnrollment.Text = "Enrollment:";
+            this.lblFieldEnrollment.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblBeginText
             // 
-            this.lblBeginText.Location = new System.Drawing.Point(4, 33);
+            this.lblBeginText.Location = new System.Drawing.Point(4, 57);
             this.lblBeginText.Name = "lblBeginText";
-            this.lblBeginText.Size = new System.Drawing.Size(104, 16);
-            this.lblBeginText.TabIndex = 57;
+            this.lblBeginText.Size = new System.Drawing.Size(116, 16);
+            this.lblBeginText.TabIndex = 58;
             this.lblBeginText.Text = "Begin Text:";
             this.lblBeginText.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblEndText
             // 
-            this.lblEndText.Location = new System.Drawing.Point(308, 33);
+            this.lblEndText.Location = new System.Drawing.Point(314, 57);
             this.lblEndText.Name = "lblEndText";
-            this.lblEndText.Size = new System.Drawing.Size(104, 16);
-            this.lblEndText.TabIndex = 58;
+            this.lblEndText.Size = new System.Drawing.Size(108, 16);
+            this.lblEndText.TabIndex = 59;
             this.lblEndText.Text = "End Text:";
             this.lblEndText.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblBeginTextPad
-            // 
-            this.lblBeginTextPad.Location = new System.Drawing.Point(612, 33);
-            this.lblBeginTextPad.Name = "lblBeginTextPad";
-            this.lblBeginTextPad.Size = new System.Drawing.Size(104, 16);
-            this.lblBeginTextPad.TabIndex = 59;
-            this.lblBeginTextPad.Text = "Begin Text Pad:";
-            this.lblBeginTextPad.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
             // lblRegularExpression
             // 
-            this.lblRegularExpression.Location = new System.Drawing.Point(4, 59);
+            this.lblRegularExpression.Location = new System.Drawing.Point(4, 83);
             this.lblRegularExpression.Name = "lblRegularExpression";
-            this.lblRegularExpression.Size = new System.Drawing.Size(104, 16);
+            this.lblRegularExpression.Size = new System.Drawing.Size(116, 16);
             this.lblRegularExpression.TabIndex = 60;
             this.lblRegularExpression.Text = "Regular Expression:";
             this.lblRegularExpression.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblOverrideText
             // 
-            this.lblOverrideText.Location = new System.Drawing.Point(308, 59);
+            this.lblOverrideText.Location = new System.Drawing.Point(314, 83);
             this.lblOverrideText.Name = "lblOverrideText";
-            this.lblOverrideText.Size = new System.Drawing.Size(104, 16);
+            this.lblOverrideText.Size = new System.Drawing.Size(108, 16);
             this.lblOverrideText.TabIndex = 61;
             this.lblOverrideText.Text = "Override Text:";
             this.lblOverrideText.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblEndTextPad
-            // 
-            this.lblEndTextPad.Location = new System.Drawing.Point(612, 59);
-            this.lblEndTextPad.Name = "lblEndTextPad";
-            this.lblEndTextPad.Size = new System.Drawing.Size(104, 16);
-            this.lblEndTextPad.TabIndex = 62;
-            this.lblEndTextPad.Text = "End Text Pad:";
-            this.lblEndTextPad.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // lblMinimumLength
-            // 
-            this.lblMinimumLength.Location = new System.Drawing.Point(612, 85);
-            this.lblMinimumLength.Name = "lblMinimumLength";
-            this.lblMinimumLength.Size = new System.Drawing.Size(104, 16);
-            this.lblMinimumLength.TabIndex = 63;
-            this.lblMinimumLength.Text = "Minimum Length:";
-            this.lblMinimumLength.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
             // lblStartMarker
             // 
-            this.lblStartMarker.Location = new System.Drawing.Point(4, 111);
+            this.lblStartMarker.Location = new System.Drawing.Point(4, 135);
             this.lblStartMarker.Name = "lblStartMarker";
-            this.lblStartMarker.Size = new System.Drawing.Size(104, 16);
-            this.lblStartMarker.TabIndex = 64;
+            this.lblStartMarker.Size = new System.Drawing.Size(116, 16);
+            this.lblStartMarker.TabIndex = 62;
             this.lblStartMarker.Text = "Start Marker:";
             this.lblStartMarker.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblEndMarker
             // 
-            this.lblEndMarker.Location = new System.Drawing.Point(308, 111);
+            this.lblEndMarker.Location = new System.Drawing.Point(314, 135);
             this.lblEndMarker.Name = "lblEndMarker";
-            this.lblEndMarker.Size = new System.Drawing.Size(104, 16);
-            this.lblEndMarker.TabIndex = 65;
+            this.lblEndMarker.Size = new System.Drawing.Size(108, 16);
+            this.lblEndMarker.TabIndex = 63;
             this.lblEndMarker.Text = "End Marker:";
             this.lblEndMarker.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblMaximumLength
-            // 
-            this.lblMaximumLength.Location = new System.Drawing.Point(612, 111);
-            this.lblMaximumLength.Name = "lblMaximumLength";
-            this.lblMaximumLength.Size = new System.Drawing.Size(104, 16);
-            this.lblMaximumLength.TabIndex = 66;
-            this.lblMaximumLength.Text = "Maximum Length:";
-            this.lblMaximumLength.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
             // lblPrePendText
             // 
-            this.lblPrePendText.Location = new System.Drawing.Point(4, 137);
+            this.lblPrePendText.Location = new System.Drawing.Point(4, 161);
             this.lblPrePendText.Name = "lblPrePendText";
-            this.lblPrePendText.Size = new System.Drawing.Size(104, 16);
-            this.lblPrePendText.TabIndex = 67;
+            this.lblPrePendText.Size = new System.Drawing.Size(116, 16);
+            this.lblPrePendText.TabIndex = 64;
             this.lblPrePendText.Text = "Prepend Text:";
             this.lblPrePendText.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblAppendText
             // 
-            this.lblAppendText.Location = new System.Drawing.Point(308, 137);
+            this.lblAppendText.Location = new System.Drawing.Point(314, 161);
             this.lblAppendText.Name = "lblAppendText";
-            this.lblAppendText.Size = new System.Drawing.Size(104, 16);
-            this.lblAppendText.TabIndex = 68;
+            this.lblAppendText.Size = new System.Drawing.Size(108, 16);
+            this.lblAppendText.TabIndex = 65;
             this.lblAppendText.Text = "Append Text:";
             this.lblAppendText.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblMinimumValue
-            // 
-            this.lblMinimumValue.Location = new System.Drawing.Point(612, 137);
-            this.lblMinimumValue.Name = "lblMinimumValue";
-            this.lblMinimumValue.Size = new System.Drawing.Size(104, 16);
-            this.lblMinimumValue.TabIndex = 69;
-            this.lblMinimumValue.Text = "Minimum Value:";
-            this.lblMinimumValue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
             // lblFindText1
             // 
-            this.lblFindText1.Location = new System.Drawing.Point(4, 163);
+            this.lblFindText1.Location = new System.Drawing.Point(4, 187);
             this.lblFindText1.Name = "lblFindText1";
-            this.lblFindText1.Size = new System.Drawing.Size(104, 16);
-            this.lblFindText1.TabIndex = 70;
+            this.lblFindText1.Size = new System.Drawing.Size(116, 16);
+            this.lblFindText1.TabIndex = 66;
             this.lblFindText1.Text = "Find Text 1:";
             this.lblFindText1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblReplaceText1
             // 
-            this.lblReplaceText1.Location = new System.Drawing.Point(308, 163);
+            this.lblReplaceText1.Location = new System.Drawing.Point(314, 187);
             this.lblReplaceText1.Name = "lblReplaceText1";
-            this.lblReplaceText1.Size = new System.Drawing.Size(104, 16);
-            this.lblReplaceText1.TabIndex = 71;
+            this.lblReplaceText1.Size = new System.Drawing.Size(108, 16);
+            this.lblReplaceText1.TabIndex = 67;
             this.lblReplaceText1.Text = "Replace Text 1:";
             this.lblReplaceText1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblMaximumValue
-            // 
-            this.lblMaximumValue.Location = new System.Drawing.Point(612, 163);
-            this.lblMaximumValue.Name = "lblMaximumValue";
-            this.lblMaximumValue.Size = new System.Drawing.Size(104, 16);
-            this.lblMaximumValue.TabIndex = 72;
-            this.lblMaximumValue.Text = "Maximum Value:";
-            this.lblMaximumValue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
             // lblFindText2
             // 
-            this.lblFindText2.Location = new System.Drawing.Point(4, 189);
+            this.lblFindText2.Location = new System.Drawing.Point(4, 213);
             this.lblFindText2.Name = "lblFindText2";
-            this.lblFindText2.Size = new System.Drawing.Size(104, 16);
-            this.lblFindText2.TabIndex = 73;
+            this.lblFindText2.Size = new System.Drawing.Size(116, 16);
+            this.lblFindText2.TabIndex = 68;
             this.lblFindText2.Text = "Find Text 2:";
             this.lblFindText2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblReplaceText2
             // 
-            this.lblReplaceText2.Location = new System.Drawing.Point(308, 189);
+            this.lblReplaceText2.Location = new System.Drawing.Point(314, 213);
             this.lblReplaceText2.Name = "lblReplaceText2";
-            this.lblReplaceText2.Size = new System.Drawing.Size(104, 16);
-            this.lblReplaceText2.TabIndex = 74;
+            this.lblReplaceText2.Size = new System.Drawing.Size(108, 16);
+            this.lblReplaceText2.TabIndex = 69;
             this.lblReplaceText2.Text = "Replace Text 2:";
             this.lblReplaceText2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblProductAttributeTypeID
-            // 
-            this.lblProductAttributeTypeID.Location = new System.Drawing.Point(612, 189);
-            this.lblProductAttributeTypeID.Name = "lblProductAttributeTypeID";
-            this.lblProductAttributeTypeID.Size = new System.Drawing.Size(104, 16);
-            this.lblProductAttributeTypeID.TabIndex = 75;
-            this.lblProductAttributeTypeID.Text = "Attribute Type ID:";
-            this.lblProductAttributeTypeID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
             // lblFindText3
             // 
-            this.lblFindText3.Location = new System.Drawing.Point(4, 215);
+            this.lblFindText3.Location = new System.Drawing.Point(4, 239);
             this.lblFindText3.Name = "lblFindText3";
-            this.lblFindText3.Size = new System.Drawing.Size(104, 16);
-            this.lblFindText3.TabIndex = 76;
+            this.lblFindText3.Size = new System.Drawing.Size(116, 16);
+            this.lblFindText3.TabIndex = 70;
             this.lblFindText3.Text = "Find Text 3:";
             this.lblFindText3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblReplaceText3
             // 
-            this.lblReplaceText3.Location = new System.Drawing.Point(308, 215);
+            this.lblReplaceText3.Location = new System.Drawing.Point(314, 239);
             this.lblReplaceText3.Name = "lblReplaceText3";
-            this.lblReplaceText3.Size = new System.Drawing.Size(104, 16);
-            this.lblReplaceText3.TabIndex = 77;
+            this.lblReplaceText3.Size = new System.Drawing.Size(108, 16);
+            this.lblReplaceText3.TabIndex = 71;
             this.lblReplaceText3.Text = "Replace Text 3:";
             this.lblReplaceText3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblContentSourceID
-            // 
-            this.lblContentSourceID.Location = new System.Drawing.Point(612, 215);
-            this.lblContentSourceID.Name = "lblContentSourceID";
-            this.lblContentSourceID.Size = new System.Drawing.Size(104, 16);
-            this.lblContentSourceID.TabIndex = 78;
-            this.lblContentSourceID.Text = "Content Source:";
-            this.lblContentSourceID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
             // lblFindText4
             // 
-            this.lblFindText4.Location = new System.Drawing.Point(4, 241);
+            this.lblFindText4.Location = new System.Drawing.Point(4, 265);
             this.lblFindText4.Name = "lblFindText4";
-            this.lblFindText4.Size = new System.Drawing.Size(104, 16);
-            this.lblFindText4.TabIndex = 79;
+            this.lblFindText4.Size = new System.Drawing.Size(116, 16);
+            this.lblFindText4.TabIndex = 72;
             this.lblFindText4.Text = "Find Text 4:";
             this.lblFindText4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblReplaceText4
             // 
-            this.lblReplaceText4.Location = new System.Drawing.Point(308, 241);
+            this.lblReplaceText4.Location = new System.Drawing.Point(314, 265);
             this.lblReplaceText4.Name = "lblReplaceText4";
-            this.lblReplaceText4.Size = new System.Drawing.Size(104, 16);
-            this.lblReplaceText4.TabIndex = 80;
+            this.lblReplaceText4.Size = new System.Drawing.Size(108, 16);
+            this.lblReplaceText4.TabIndex = 73;
             this.lblReplaceText4.Text = "Replace Text 4:";
             this.lblReplaceText4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblContentDestinationID
-            // 
-            this.lblContentDestinationID.Location = new System.Drawing.Point(612, 241);
-            this.lblContentDestinationID.Name = "lblContentDestinationID";
-            this.lblContentDestinationID.Size = new System.Drawing.Size(104, 16);
-            this.lblContentDestinationID.TabIndex = 81;
-            this.lblContentDestinationID.Text = "Content Destination:";
-            this.lblContentDestinationID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
             // lblFindText5
             // 
-            this.lblFindText5.Location = new System.Drawing.Point(4, 267);
+            this.lblFindText5.Location = new System.Drawing.Point(4, 291);
             this.lblFindText5.Name = "lblFindText5";
-            this.lblFindText5.Size = new System.Drawing.Size(104, 16);
-            this.lblFindText5.TabIndex = 82;
+            this.lblFindText5.Size = new System.Drawing.Size(116, 16);
+            this.lblFindText5.TabIndex = 74;
             this.lblFindText5.Text = "Find Text 5:";
             this.lblFindText5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblReplaceText5
             // 
-            this.lblReplaceText5.Location = new System.Drawing.Point(308, 267);
+            this.lblReplaceText5.Location = new System.Drawing.Point(314, 291);
             this.lblReplaceText5.Name = "lblReplaceText5";
-            this.lblReplaceText5.Size = new System.Drawing.Size(104, 16);
-            this.lblReplaceText5.TabIndex = 83;
+            this.lblReplaceText5.Size = new System.Drawing.Size(108, 16);
+            this.lblReplaceText5.TabIndex = 75;
             this.lblReplaceText5.Text = "Replace Text 5:";
             this.lblReplaceText5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblNotes
             // 
-            this.lblNotes.Location = new System.Drawing.Point(4, 293);
+            this.lblNotes.Location = new System.Drawing.Point(4, 317);
             this.lblNotes.Name = "lblNotes";
-            this.lblNotes.Size = new System.Drawing.Size(104, 16);
-            this.lblNotes.TabIndex = 84;
+            this.lblNotes.Size = new System.Drawing.Size(116, 16);
+            this.lblNotes.TabIndex = 76;
             this.lblNotes.Text = "Notes:";
             this.lblNotes.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblParsedData1
             // 
-            this.lblParsedData1.Location = new System.Drawing.Point(308, 293);
+            this.lblParsedData1.Location = new System.Drawing.Point(4, 343);
             this.lblParsedData1.Name = "lblParsedData1";
-            this.lblParsedData1.Size = new System.Drawing.Size(104, 16);
-            this.lblParsedData1.TabIndex = 85;
+            this.lblParsedData1.Size = new System.Drawing.Size(116, 16);
+            this.lblParsedData1.TabIndex = 77;
             this.lblParsedData1.Text = "Parsed Data 1:";
             this.lblParsedData1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblParsedData2
             // 
-            this.lblParsedData2.Location = new System.Drawing.Point(612, 293);
+            this.lblParsedData2.Location = new System.Drawing.Point(314, 343);
             this.lblParsedData2.Name = "lblParsedData2";
-            this.lblParsedData2.Size = new System.Drawing.Size(104, 16);
-            this.lblParsedData2.TabIndex = 86;
+            this.lblParsedData2.Size = new System.Drawing.Size(108, 16);
+            this.lblParsedData2.TabIndex = 78;
             this.lblParsedData2.Text = "Parsed Data 2:";
             this.lblParsedData2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblPendingApproval
+            // lblBeginTextPad
             // 
-            this.lblPendingApproval.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPendingApproval.ForeColor = System.Drawing.Color.DarkRed;
-            this.lblPendingApproval.Location = new System.Drawing.Point(684, 6);
-            this.lblPendingApproval.Name = "lblPendingApproval";
-            this.lblPendingApproval.Size = new System.Drawing.Size(160, 16);
-            this.lblPendingApproval.TabIndex = 87;
-            this.lblPendingApproval.Text = "Waiting for approval";
-            this.lblPendingApproval.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblPendingApproval.Visible = false;
+            this.lblBeginTextPad.Location = new System.Drawing.Point(4, 373);
+            this.lblBeginTextPad.Name = "lblBeginTextPad";
+            this.lblBeginTextPad.Size = new System.Drawing.Size(120, 16);
+            this.lblBeginTextPad.TabIndex = 79;
+            this.lblBeginTextPad.Text = "Begin Text Pad:";
+            this.lblBeginTextPad.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblEndTextPad
+            // 
+            this.lblEndTextPad.Location = new System.Drawing.Point(212, 373);
+            this.lblEndTextPad.Name = "lblEndTextPad";
+            this.lblEndTextPad.Size = new System.Drawing.Size(120, 16);
+            this.lblEndTextPad.TabIndex = 80;
+            this.lblEndTextPad.Text = "End Text Pad:";
+            this.lblEndTextPad.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblProductAttributeTypeID
+            // 
+            this.lblProductAttributeTypeID.Location = new System.Drawing.Point(420, 373);
+            this.lblProductAttributeTypeID.Name = "lblProductAttributeTypeID";
+            this.lblProductAttributeTypeID.Size = new System.Drawing.Size(132, 16);
+            this.lblProductAttributeTypeID.TabIndex = 81;
+            this.lblProductAttributeTypeID.Text = "Attribute Type ID:";
+            this.lblProductAttributeTypeID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblMinimumLength
+            // 
+            this.lblMinimumLength.Location = new System.Drawing.Point(4, 399);
+            this.lblMinimumLength.Name = "lblMinimumLength";
+            this.lblMinimumLength.Size = new System.Drawing.Size(120, 16);
+            this.lblMinimumLength.TabIndex = 82;
+            this.lblMinimumLength.Text = "Minimum Length:";
+            this.lblMinimumLength.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblMaximumLength
+            // 
+            this.lblMaximumLength.Location = new System.Drawing.Point(212, 399);
+            this.lblMaximumLength.Name = "lblMaximumLength";
+            this.lblMaximumLength.Size = new System.Drawing.Size(120, 16);
+            this.lblMaximumLength.TabIndex = 83;
+            this.lblMaximumLength.Text = "Maximum Length:";
+            this.lblMaximumLength.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblContentSourceID
+            // 
+            this.lblContentSourceID.Location = new System.Drawing.Point(420, 399);
+            this.lblContentSourceID.Name = "lblContentSourceID";
+            this.lblContentSourceID.Size = new System.Drawing.Size(132, 16);
+            this.lblContentSourceID.TabIndex = 84;
+            this.lblContentSourceID.Text = "Content Source ID:";
+            this.lblContentSourceID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblMinimumValue
+            // 
+            this.lblMinimumValue.Location = new System.Drawing.Point(4, 425);
+            this.lblMinimumValue.Name = "lblMinimumValue";
+            this.lblMinimumValue.Size = new System.Drawing.Size(120, 16);
+            this.lblMinimumValue.TabIndex = 85;
+            this.lblMinimumValue.Text = "Minimum Value:";
+            this.lblMinimumValue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblMaximumValue
+            // 
+            this.lblMaximumValue.Location = new System.Drawing.Point(212, 425);
+            this.lblMaximumValue.Name = "lblMaximumValue";
+            this.lblMaximumValue.Size = new System.Drawing.Size(120, 16);
+            this.lblMaximumValue.TabIndex = 86;
+            this.lblMaximumValue.Text = "Maximum Value:";
+            this.lblMaximumValue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblContentDestinationID
+            // 
+            this.lblContentDestinationID.Location = new System.Drawing.Point(420, 425);
+            this.lblContentDestinationID.Name = "lblContentDestinationID";
+            this.lblContentDestinationID.Size = new System.Drawing.Size(132, 16);
+            this.lblContentDestinationID.TabIndex = 87;
+            this.lblContentDestinationID.Text = "Content Dest. ID:";
+            this.lblContentDestinationID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // ucParseDefinition
             // 
@@ -1449,89 +1449,89 @@ namespace PLManager
             this.Controls.Add(this.chkNotExists);
             this.Controls.Add(this.chkExists);
             this.Controls.Add(this.chkRetrieveURLAndAppendData);
+            this.Controls.Add(this.nudContentDestinationID);
+            this.Controls.Add(this.nudMaximumValue);
+            this.Controls.Add(this.nudMinimumValue);
+            this.Controls.Add(this.nudContentSourceID);
+            this.Controls.Add(this.nudMaximumLength);
+            this.Controls.Add(this.nudMinimumLength);
+            this.Controls.Add(this.nudProductAttributeTypeID);
+            this.Controls.Add(this.nudEndTextPad);
+            this.Controls.Add(this.nudBeginTextPad);
             this.Controls.Add(this.txtParsedData2);
             this.Controls.Add(this.txtParsedData1);
             this.Controls.Add(this.txtNotes);
             this.Controls.Add(this.txtReplaceText5);
             this.Controls.Add(this.txtFindText5);
-            this.Controls.Add(this.nudContentDestinationID);
             this.Controls.Add(this.txtReplaceText4);
             this.Controls.Add(this.txtFindText4);
-            this.Controls.Add(this.nudContentSourceID);
             this.Controls.Add(this.txtReplaceText3);
             this.Controls.Add(this.txtFindText3);
-            this.Controls.Add(this.nudProductAttributeTypeID);
             this.Controls.Add(this.txtReplaceText2);
             this.Controls.Add(this.txtFindText2);
-            this.Controls.Add(this.nudMaximumValue);
             this.Controls.Add(this.txtReplaceText1);
             this.Controls.Add(this.txtFindText1);
-            this.Controls.Add(this.nudMinimumValue);
             this.Controls.Add(this.txtAppendText);
             this.Controls.Add(this.txtPrePendText);
-            this.Controls.Add(this.nudMaximumLength);
             this.Controls.Add(this.txtEndMarker);
             this.Controls.Add(this.txtStartMarker);
-            this.Controls.Add(this.nudMinimumLength);
             this.Controls.Add(this.txtEndLocationBoundaryText);
             this.Controls.Add(this.chkEndLocationBoundary);
             this.Controls.Add(this.txtBeginLocationBoundaryText);
             this.Controls.Add(this.chkBeginLocationBoundary);
-            this.Controls.Add(this.nudEndTextPad);
             this.Controls.Add(this.txtOverrideText);
             this.Controls.Add(this.txtRegularExpression);
-            this.Controls.Add(this.nudBeginTextPad);
             this.Controls.Add(this.txtEndText);
             this.Controls.Add(this.txtBeginText);
             this.Controls.Add(this.cboFieldEnrollment);
             this.Controls.Add(this.cboParseDefinitionField);
-            this.Controls.Add(this.lblPendingApproval);
+            this.Controls.Add(this.lblContentDestinationID);
+            this.Controls.Add(this.lblMaximumValue);
+            this.Controls.Add(this.lblMinimumValue);
+            this.Controls.Add(this.lblContentSourceID);
+            this.Controls.Add(this.lblMaximumLength);
+            this.Controls.Add(this.lblMinimumLength);
+            this.Controls.Add(this.lblProductAttributeTypeID);
+            this.Controls.Add(this.lblEndTextPad);
+            this.Controls.Add(this.lblBeginTextPad);
             this.Controls.Add(this.lblParsedData2);
             this.Controls.Add(this.lblParsedData1);
             this.Controls.Add(this.lblNotes);
             this.Controls.Add(this.lblReplaceText5);
             this.Controls.Add(this.lblFindText5);
-            this.Controls.Add(this.lblContentDestinationID);
             this.Controls.Add(this.lblReplaceText4);
             this.Controls.Add(this.lblFindText4);
-            this.Controls.Add(this.lblContentSourceID);
             this.Controls.Add(this.lblReplaceText3);
             this.Controls.Add(this.lblFindText3);
-            this.Controls.Add(this.lblProductAttributeTypeID);
             this.Controls.Add(this.lblReplaceText2);
             this.Controls.Add(this.lblFindText2);
-            this.Controls.Add(this.lblMaximumValue);
             this.Controls.Add(this.lblReplaceText1);
             this.Controls.Add(this.lblFindText1);
-            this.Controls.Add(this.lblMinimumValue);
             this.Controls.Add(this.lblAppendText);
             this.Controls.Add(this.lblPrePendText);
-            this.Controls.Add(this.lblMaximumLength);
             this.Controls.Add(this.lblEndMarker);
             this.Controls.Add(this.lblStartMarker);
-            this.Controls.Add(this.lblMinimumLength);
-            this.Controls.Add(this.lblEndTextPad);
             this.Controls.Add(this.lblOverrideText);
             this.Controls.Add(this.lblRegularExpression);
-            this.Controls.Add(this.lblBeginTextPad);
             this.Controls.Add(this.lblEndText);
             this.Controls.Add(this.lblBeginText);
-            this.Controls.Add(this.lblFieldEnrollmentCaption);
-            this.Controls.Add(this.lblParseDefinitionFieldCaption);
+            this.Controls.Add(this.lblFieldEnrollment);
+            this.Controls.Add(this.lblParseDefinitionField);
+            this.Controls.Add(this.lblPendingApproval);
             this.Controls.Add(this.lblParseDefinitionItemID);
             this.Controls.Add(this.lblParseDefinitionItemIDCaption);
             this.Controls.Add(this.lblSequenceID);
             this.Controls.Add(this.lblSequenceIDCaption);
             this.Name = "ucParseDefinition";
-            this.Size = new System.Drawing.Size(1000, 320);
+            this.Size = new System.Drawing.Size(640, 548);
             ((System.ComponentModel.ISupportInitialize)(this.nudBeginTextPad)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEndTextPad)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudProductAttributeTypeID)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMinimumLength)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaximumLength)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudContentSourceID)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMinimumValue)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaximumValue)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudProductAttributeTypeID)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudContentSourceID)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudContentDestinationID)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
