@@ -108,7 +108,11 @@ namespace PLManager.types
 
         public void SetResult(ParseDefinitionTestResult result)
         {
-            _results.Add(result);
+            // The test tasks call this from several threads at once.
+            lock (_results)
+            {
+                _results.Add(result);
+            }
         }
     }
 
