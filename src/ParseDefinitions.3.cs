@@ -152,6 +152,7 @@ namespace PLManager
       {
         control1.SequenceID = num1;
         this.panel1.Controls.Add((Control) control1);
+        this.panel1.Controls.SetChildIndex((Control) control1, num1 - 1);
       }
       else
         MessageBox.Show("New ParseDefinition NOT added!");

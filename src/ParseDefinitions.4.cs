@@ -454,9 +454,6 @@ namespace PLManager
 			int originalIdx = 0;
 			bool endOfText = false;
 			
-			// Assigning an empty SelectedText deletes whatever text the user has selected in the
-			// content box before the search runs.
-			this._Content3.SelectedText = string.Empty;
 			this._Content3.ForeColor = Color.Black;
 
 			currentPosition = this._Content3.Text.ToLower().IndexOf(this._FindText3.Text.ToLower(),0);
@@ -491,7 +488,6 @@ namespace PLManager
 			int originalIdx = 0;
 			bool endOfText = false;
 			
-			this._Content4.SelectedText = string.Empty;
 			this._Content4.ForeColor = Color.Black;
 
 			currentPosition = this._Content4.Text.ToLower().IndexOf(this._FindText4.Text.ToLower(),0);
@@ -525,7 +521,6 @@ namespace PLManager
 			int originalIdx = 0;
 			bool endOfText = false;
 			
-			this._Content5.SelectedText = string.Empty;
 			this._Content5.ForeColor = Color.Black;
 
 			currentPosition = this._Content5.Text.ToLower().IndexOf(this._FindText5.Text.ToLower(),0);

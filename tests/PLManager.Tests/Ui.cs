@@ -46,8 +46,16 @@ namespace PLManager.Tests
                     form.DialogResult = yesNo ? Answer : DialogResult.OK;
                     continue;
                 }
-                try { OnDialog(form); }
-                finally { if (!form.IsDisposed && form.Visible) form.Close(); }
+                // Run outside the timer's tick, so message boxes the dialog shows meanwhile are answered too.
+                form.BeginInvoke(new Action(() =>
+                {
+                    // While a busy window (ModalForm) is up, wait for a later tick: pumping under its modal
+                    // loop lets the program close and dispose it there, and Mono then never ends that loop.
+                    foreach (Form busy in EnumerateForms())
+                        if (busy is global::PLManager.ModalForm && busy != form && busy.Visible) { _seen.Remove(form); return; }
+                    try { OnDialog(form); }
+                    finally { if (!form.IsDisposed && form.Visible) form.Close(); }
+                }));
             }
         }
 
