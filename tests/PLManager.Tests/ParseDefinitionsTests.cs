@@ -85,6 +85,30 @@ namespace PLManager.Tests
         }
 
         [Fact]
+        public void RuleRow_RoundTripsEveryRecordFieldThroughTheFormsBuild()
+        {
+            var record = new ParseDefinitionRecord { ParseDefinitionField = F.OFFER_TAGS, FieldEnrollment = FieldEnrollmentTypes.REQUIRED, MinimumValue = 12.34m, MaximumValue = 99.5m };
+            int n = 0;
+            foreach (var p in typeof(ParseDefinitionRecord).GetProperties().Where(p => p.CanWrite))
+            {
+                n++;
+                if (p.PropertyType == typeof(string)) p.SetValue(record, p.Name + " ü <a>");
+                else if (p.PropertyType == typeof(int)) p.SetValue(record, n % 5 + 1);
+                else if (p.PropertyType == typeof(bool)) p.SetValue(record, !(bool)p.GetValue(record));
+            }
+            using (new Ui())
+            using (var form = Open(959, null))
+            {
+                var row = new ucParseDefinition(959);
+                row.SetParseDefinitionRecord(record);
+                G<Panel>(form, "panel1").Controls.Add(row);
+                var built = Assert.Single((ParseDefinitionRecord[])Ui.Call(form, "BuildParseDefinitionRecordArrayFromForm", false));
+                foreach (var p in typeof(ParseDefinitionRecord).GetProperties().Where(p => !new[] { "ParseDefinitionName", "HasChanged", "ParsedData1", "ParsedData2", "ValidParse" }.Contains(p.Name)))
+                    Assert.True(Equals(p.GetValue(record), p.GetValue(built)), p.Name + ": " + p.GetValue(record) + " <> " + p.GetValue(built));
+            }
+        }
+
+        [Fact]
         public void SelectDefinition_ShowsItsRowsInSequence_AndMarksRowsWaitingForApproval()
         {
             using (var ui = new Ui())
