@@ -707,7 +707,7 @@ namespace PLManager
                 currentRetailerID = currentRetailer.RetailerId;
             }
 
-            if (txtURL.Text.IndexOf("http:", 0) < 0)
+            if (txtURL.Text.IndexOf("http", 0) < 0)
             {
                 txtURL.Text = "http://" + txtURL.Text;
             }

@@ -246,10 +246,9 @@ namespace PLManager
         {
             tvResults.Nodes.Clear();
 
-            // A result with an exception has to report at least one mismatching value to be
-            // listed; if it reports none, the exception never shows. With no contents at all, All
-            // is true and "Success" is shown.
-            if (resultGroup.Results.All(x => !x.MismatchingContentValues.Any()))
+            // A result is listed when it has mismatching values or an exception. With no contents
+            // at all, All is true and "Success" is shown.
+            if (resultGroup.Results.All(x => !x.MismatchingContentValues.Any() && x.Exception == null))
             {
                 var node = tvResults.Nodes.Add("Success");
                 node.BackColor = System.Drawing.Color.Green;
@@ -259,7 +258,7 @@ namespace PLManager
 
             foreach (ParseDefinitionTestResult result in resultGroup.Results)
             {
-                if (result.MismatchingContentValues.Any())
+                if (result.MismatchingContentValues.Any() || result.Exception != null)
                 {
                     var rootNode = tvResults.Nodes.Add(result.TestContent.ContentId.ToString());
                     // Exception results show only the message; their mismatches are not expanded.

@@ -72,8 +72,8 @@ namespace PLManager.types
             {
                 ShowModal(message);
                 // The action runs on the UI thread after the modal is queued; the returned task
-                // completes once the action is posted, not when it finishes.
-                _synchronizationContext.Post(d =>
+                // completes when it has run.
+                _synchronizationContext.Send(d =>
                 {
                     try
                     {
