@@ -12,6 +12,7 @@ namespace PLManager.Tests
     {
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly List<Form> _seen = new List<Form>();
+        private readonly List<Form> _shown = new List<Form>();
 
         /// <summary>Texts of the message boxes shown, in order.</summary>
         public List<string> Messages { get; } = new List<string>();
@@ -36,6 +37,12 @@ namespace PLManager.Tests
             {
                 if (!form.Modal || !form.Visible || _seen.Contains(form))
                     continue;
+                // A dialog is answered on the tick after it was first seen, once it is fully shown.
+                if (!_shown.Remove(form))
+                {
+                    _shown.Add(form);
+                    continue;
+                }
                 _seen.Add(form);
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
