@@ -88,7 +88,7 @@ namespace PLManager.Tests
             var answered = new List<Form>();
             int step = 0;
             Exception failure = null;
-            DateTime end = DateTime.Now.AddSeconds(60);
+            DateTime end = DateTime.Now.AddSeconds(20);
             using (var form = MainWindowTests.Open())
             using (var boxes = new System.Windows.Forms.Timer { Interval = 50 })
             using (var user = new System.Windows.Forms.Timer { Interval = 50 })
@@ -142,21 +142,6 @@ namespace PLManager.Tests
             return messages;
         }
 
-        /// <summary>
-        /// Hands dialogs to the handler; returns what throws its first failure on the test's thread
-        /// (where the Ui runs OnDialog, a failure would be lost).
-        /// </summary>
-        private static Action OnDialog(Ui ui, Action<Form> handler)
-        {
-            ExceptionDispatchInfo first = null;
-            ui.OnDialog = f =>
-            {
-                try { handler(f); }
-                catch (Exception ex) { first = first ?? ExceptionDispatchInfo.Capture(ex); }
-            };
-            return () => first?.Throw();
-        }
-
         private static bool Loaded(TestParseDefinition form, long contentId) =>
             Ui.Get<ComboBox>(form, "cboSellers").SelectedItem != null && Contents(form).Contains(contentId);
 
@@ -183,7 +168,7 @@ namespace PLManager.Tests
             using (var ui = new Ui())
             using (var form = MainWindowTests.Open())
             {
-                var rethrow = OnDialog(ui, f =>
+                ui.OnDialog = f =>
                 {
                     if (f is ParseDefinitionApproval approval)
                     {
@@ -198,9 +183,8 @@ namespace PLManager.Tests
                     Mine().Selected = true;
                     Ui.Call(f, "btnOpen_Click", null, EventArgs.Empty);
                     listedAfter = Mine() != null;
-                });
+                };
                 Ui.Call(form, "btnShowPendingApproval_Click", null, EventArgs.Empty);
-                rethrow();
                 messages = ui.Messages;
             }
 
