@@ -279,7 +279,7 @@ namespace PLManager
 
 		private void _cancel_Click(object sender, EventArgs e)
 		{
-			this.Hide();
+			this.Close();
 		}
 
 		private void _retailer_SelectedIndexChanged(object sender, EventArgs e)

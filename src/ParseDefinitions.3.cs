@@ -166,7 +166,7 @@ namespace PLManager
       this.Refresh();
     }
 
-    private void btnOK_Click(object sender, EventArgs e) => this.Hide();
+    private void btnOK_Click(object sender, EventArgs e) => this.Close();
 
         private void btnSave_Click(object sender, EventArgs e)
     {

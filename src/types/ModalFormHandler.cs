@@ -37,12 +37,13 @@ namespace PLManager.types
         public void CloseModal()
         {
             // Send blocks until the form is closed, so the caller continues only after the dialog
-            // is gone.
+            // is gone. Setting DialogResult ends the dialog and re-enables its owner even before
+            // the window manager has activated it, when Mono refuses Close().
             _synchronizationContext.Send(d =>
             {
                 if (_modalForm != null)
                 {
-                    _modalForm.Close();
+                    _modalForm.DialogResult = DialogResult.OK;
                     _modalForm.Dispose();
                     _modalForm = null;
                 }

@@ -115,22 +115,22 @@ namespace PLManager.Tests
                     if (DateTime.Now > end && failure == null)
                     {
                         failure = new TimeoutException("Regression Tests: step " + step + " did not finish.");
-                        open.OfType<ModalForm>().ToList().ForEach(f => f.Close());
-                        tests.Close();
+                        open.OfType<ModalForm>().ToList().ForEach(f => f.DialogResult = DialogResult.Cancel);
+                        tests.DialogResult = DialogResult.Cancel;
                     }
                     if (failure != null || open.Any(f => f is ModalForm))
                         return;
                     try
                     {
                         if (step == steps.Length)
-                            tests.Close();
+                            tests.DialogResult = DialogResult.Cancel;
                         else if (steps[step](tests))
                             step++;
                     }
                     catch (Exception ex)
                     {
                         failure = ex;
-                        tests.Close();
+                        tests.DialogResult = DialogResult.Cancel;
                     }
                 };
                 boxes.Start();
@@ -208,6 +208,8 @@ namespace PLManager.Tests
                 {
                     if (!Loaded(t, 9005))
                         return false;
+                    // The busy windows that loaded the lists have closed, and the window takes input.
+                    Assert.True(t.Enabled);
                     sellers = Ui.Get<ComboBox>(t, "cboSellers").Items.Cast<object>().Select(x => x.ToString()).ToArray();
                     definitions = Ui.Get<TreeView>(t, "tvParseDefinitions").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
                     Assert.Equal(101, ((RetailerModel)Ui.Get<ComboBox>(t, "cboSellers").SelectedItem).RetailerId);

@@ -208,6 +208,28 @@ namespace PLManager.Tests
             }
         }
 
+        // OK closes the dialog the main window opened with ShowDialog, and the main window takes input again.
+        [Fact]
+        public void ParseDefinitionsOk_ClosesTheDialog_AndLeavesTheMainWindowEnabled()
+        {
+            using (var ui = new Ui())
+            using (var form = Open())
+            {
+                bool closedByOk = false;
+                ui.OnDialog = f =>
+                {
+                    Ui.Call(f, "btnOK_Click", null, EventArgs.Empty);
+                    closedByOk = !f.Visible;
+                };
+                Ui.Get<TextBox>(form, "__ContentStoreID").Text = "9001";
+                Ui.Call(form, "btnGetPage_Click", null, EventArgs.Empty);
+
+                Assert.True(Ui.Pump(() => closedByOk));
+                Assert.True(form.Enabled);
+                Assert.Empty(ui.Messages);
+            }
+        }
+
         [Fact]
         public void GetPageFromASavedUrl_FetchesItForItsSeller_AndOpensTheDialog()
         {

@@ -376,6 +376,26 @@ namespace PLManager.Tests
             }
         }
 
+        // Cancel closes the Import dialog, and the dialog that opened it takes input again.
+        [Fact]
+        public void ImportCancel_ClosesImport_AndLeavesTheDialogEnabled()
+        {
+            using (var ui = new Ui())
+            using (var form = Open(101))
+            {
+                bool closedByCancel = false;
+                ui.OnDialog = f =>
+                {
+                    Click(f, "_cancel_Click");
+                    closedByCancel = !f.Visible;
+                };
+                Click(form, "_Import_Click");
+                Assert.True(closedByCancel);
+                Assert.True(form.Enabled);
+                Assert.Equal(new[] { "Acme Offers", "Acme Product Details" }, Names(form));
+            }
+        }
+
         [Fact]
         public void AddSellerNote_PutsTheNewestNoteFirst()
         {
@@ -496,6 +516,30 @@ namespace PLManager.Tests
                 Assert.Equal("Speaker page, checked", db.GetTestContent(958, 9002).Note);
                 Assert.Single(db.GetParseDefinitionTestContents(958));
             }
+        }
+
+        // As the main window opens it, with ShowDialog: Load Content runs under a busy window, which
+        // closes at once and leaves the dialog taking input.
+        [Fact]
+        public void LoadContent_InTheDialogShownByShowDialog_LeavesItEnabled()
+        {
+            bool loaded = false, enabled = false;
+            using (var ui = new Ui())
+            using (var form = new ParseDefinitions(101, Page("9001_101"), new CookieManager()))
+            {
+                ui.OnDialog = f =>
+                {
+                    G<TextBox>(f, "__ContentStoreIDText").Text = "9003";
+                    Click(f, "button3_Click");
+                    loaded = Ui.Pump(() => Text(f, "_webContent2").Contains("Vista 27") && !Application.OpenForms.OfType<ModalForm>().Any());
+                    enabled = f.Enabled;
+                    Click(f, "btnOK_Click");
+                };
+                form.ShowDialog();
+                Assert.Empty(ui.Messages);
+            }
+            Assert.True(loaded);
+            Assert.True(enabled);
         }
 
         [Fact]

@@ -35,7 +35,8 @@ namespace PLManager.Tests
         {
             foreach (Form form in new List<Form>(EnumerateForms()))
             {
-                if (!form.Modal || !form.Visible || _seen.Contains(form))
+                // Busy windows (ModalForm) are the program's to close.
+                if (!form.Modal || !form.Visible || _seen.Contains(form) || form is global::PLManager.ModalForm)
                     continue;
                 // A dialog is answered on the tick after it was first seen, once it is fully shown.
                 if (!_shown.Remove(form))
@@ -61,7 +62,7 @@ namespace PLManager.Tests
                     foreach (Form busy in EnumerateForms())
                         if (busy is global::PLManager.ModalForm && busy != form && busy.Visible) { _seen.Remove(form); return; }
                     try { OnDialog(form); }
-                    finally { if (!form.IsDisposed && form.Visible) form.Close(); }
+                    finally { if (!form.IsDisposed && form.Visible) form.DialogResult = DialogResult.Cancel; }
                 }));
             }
         }
