@@ -206,6 +206,12 @@ CREATE PROCEDURE dbo.spPLManagerURLInsert
 AS
     INSERT INTO dbo.PLManagerURL (retailerID, url, notes, dateEntered) VALUES (@retailerID, @url, @notes, GETDATE());
 GO
+CREATE PROCEDURE dbo.spPLManagerURLDelete
+    @retailerID INT,
+    @url NVARCHAR(2000)
+AS
+    DELETE dbo.PLManagerURL WHERE retailerID = @retailerID AND url = @url;
+GO
 CREATE PROCEDURE dbo.spPLManagerURLList
     @retailerID INT
 AS

@@ -261,6 +261,7 @@ namespace PLManager
             button5.TabIndex = 15;
             button5.Text = "Delete";
             button5.UseVisualStyleBackColor = true;
+            button5.Click += new System.EventHandler(this.button5_Click);
             // 
             // _URLNotes
             // 
@@ -717,6 +718,23 @@ namespace PLManager
 
             MessageBox.Show("URL saved!");
             LoadSavedURLs(currentRetailerID);
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+            if (_URLDD.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a saved url first");
+                _URLDD.Focus();
+                return;
+            }
+
+            // The saved URL is deleted for the seller it was listed under.
+            SavedURL savedURL = (SavedURL)_URLDD.SelectedItem;
+            dbHelper.DeleteURL(savedURL.RetailerID, savedURL.URL);
+
+            MessageBox.Show("URL deleted!");
+            LoadSavedURLs(savedURL.RetailerID);
         }
 
         public void LoadSavedURLs(int retailerID)

@@ -884,7 +884,33 @@ namespace PLManager
 
         private void __SellerRegEx_DeleteBTN_Click(object sender, EventArgs e)
         {
+            if (_RegExsList.SelectedItem == null)
+            {
+                MessageBox.Show("Please select a regular expression first");
+                return;
+            }
 
+            // The expression is kept with IsDeleted set, with its stored values and the type shown
+            // for it; the list leaves deleted expressions out.
+            SellerRegularExpression regEx = sellerRegularExpressions.Find(x => x.RegExID == currentSelectedSellerRegExID);
+            pdHelper.SellerRegularExpressionUpsert(regEx.RegExID,
+                                                        regEx.RegExName,
+                                                        regEx.RegEx,
+                                                        regEx.PrependText,
+                                                        regEx.AppendText,
+                                                        regEx.BeginLocationRegEx,
+                                                        regEx.EndLocationRegEx,
+                                                        regEx.Notes,
+                                                        _currentRetailerId,
+                                                        ((RegExItem)__SellerRegEx_RegExType_DD.SelectedItem).RegExItemID,
+                                                        regEx.UrlDecodePreProcess,
+                                                        regEx.UrlDecodePostProcess,
+                                                        regEx.HtmlDecodeURL,
+                                                        regEx.UrlEncodePreProcess,
+                                                        regEx.UrlEncodePostProcess,
+                                                        true,
+                                                        AuthenticatedUser.CurrentUser.UserName);
+            PopulateRegExsList(true);
         }
 
         private void hotKeys_KeyDown(object sender, KeyEventArgs e)

@@ -141,6 +141,28 @@ namespace PLManager.lib
             }
         }
 
+        public void DeleteURL(int retailerID, string URL)
+        {
+            SqlConnection conn = new SqlConnection(dbConnectionString);
+            SqlCommand SqlComm = new SqlCommand();
+
+            try
+            {
+                SqlComm.CommandText = "PriceLister_dev.dbo.spPLManagerURLDelete";
+                SqlComm.CommandTimeout = 30;
+                SqlComm.CommandType = System.Data.CommandType.StoredProcedure;
+                SqlComm.Connection = conn;
+                SqlComm.Parameters.AddWithValue("@retailerID", retailerID);
+                SqlComm.Parameters.AddWithValue("@url", URL);
+                conn.Open();
+                SqlComm.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
         public DataTable GetPLManagerURLList(int retailerID)
         {
             SqlConnection conn = new SqlConnection(dbConnectionString);

@@ -231,6 +231,30 @@ namespace PLManager.Tests
         }
 
         [Fact]
+        public void DeleteSavedUrl_RemovesTheSelectedOne_AndRefusesWithoutASelection()
+        {
+            string id = Guid.NewGuid().ToString("N"), gone = "http://www.corner.example/gone/" + id, kept = "http://www.corner.example/kept/" + id;
+            PriceLister.PLCommonLib.ErrorManager em = null;
+            var db = new global::PLManager.lib.DbHelper(StandIns.ConnectionString, ref em);
+            db.SaveURL(103, gone, "Gone " + id);
+            db.SaveURL(103, kept, "Kept " + id);
+            using (var ui = new Ui())
+            using (var form = Open())
+            {
+                Select(form, 103);
+                var saved = Ui.Get<ComboBox>(form, "_URLDD");
+                saved.SelectedIndex = -1;
+                Ui.Call(form, "button5_Click", null, EventArgs.Empty);
+                saved.SelectedItem = saved.Items.Cast<SavedURL>().Single(s => s.URL == gone);
+                Ui.Call(form, "button5_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Please select a saved url first", "URL deleted!" }, ui.Messages);
+                Assert.Equal(new[] { kept }, saved.Items.Cast<SavedURL>().Select(s => s.URL).Where(u => u.EndsWith(id)));
+                Assert.Equal(new[] { kept }, db.GetPLManagerURLList(103).Rows.Cast<System.Data.DataRow>().Select(r => (string)r["url"]).Where(u => u.EndsWith(id)));
+            }
+        }
+
+        [Fact]
         public void GetPageFromASavedUrl_FetchesItForItsSeller_AndOpensTheDialog()
         {
             string url = StandIns.Url("/pages/9003"), page = Page("9003_101.html");

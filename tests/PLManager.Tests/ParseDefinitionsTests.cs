@@ -1,5 +1,5 @@
 // Jobs of the Parse Definitions dialog (ParseDefinitions*.cs), run through the dialog's handlers as
-// its buttons, keys and lists run them. Tests that write use sellers 951-959 of their own.
+// its buttons, keys and lists run them. Tests that write use sellers 950-959 of their own.
 using System;
 using System.Data;
 using System.Drawing;
@@ -598,6 +598,25 @@ namespace PLManager.Tests
                 SellerRegularExpression saved = Helper().LoadSellerRegularExpressions(959).Single();
                 Assert.Equal(("Product links", "?ref=pl", "Product URL"), (saved.RegExName, saved.AppendText, saved.RegExTypeName));
                 Assert.Empty(ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void SellerRegexDelete_MarksTheSelectedOneDeleted_AndRefusesWithoutASelection()
+        {
+            foreach (string name in new[] { "Gone", "Kept" })
+                Helper().SellerRegularExpressionUpsert(0, name, "/p/(?<result>\\d+)", "", "", "", "", "", 950, 1, false, false, false, false, false, false, "tester");
+            using (var ui = new Ui())
+            using (var form = Open(950))
+            {
+                var list = G<ListBox>(form, "_RegExsList");
+                Click(form, "__SellerRegEx_DeleteBTN_Click");
+                list.SelectedIndex = list.Items.Cast<ParseGroup>().ToList().FindIndex(g => g.ParseDefinitionName == "Gone");
+                Click(form, "__SellerRegEx_DeleteBTN_Click");
+
+                Assert.Equal(new[] { "Please select a regular expression first" }, ui.Messages);
+                Assert.Equal(new[] { "Kept" }, list.Items.Cast<ParseGroup>().Select(g => g.ParseDefinitionName));
+                Assert.Equal(new[] { "Kept" }, Helper().LoadSellerRegularExpressions(950).Select(r => r.RegExName));
             }
         }
 
