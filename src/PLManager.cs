@@ -440,6 +440,9 @@ namespace PLManager
 
 		    ParseDefinitions pd = new ParseDefinitions(retailerId, myData, new CookieManager());
 			pd.ShowDialog();
+			// Disposed once closed: left to the finalizer, its web browsers would shut down Mono's
+			// browser engine at a random time, breaking the browsers of a dialog being opened.
+			pd.Dispose();
 		}
 
 		private void button2_Click(object sender, System.EventArgs e)
@@ -628,6 +631,7 @@ namespace PLManager
 			{
 				objForm = new ParseDefinitions(currentRetailerID, myData, cookieManager, conentStoreId);
 				objForm.ShowDialog();
+				objForm.Dispose();
 			}
         }
 
@@ -812,6 +816,7 @@ namespace PLManager
             {
                 objForm = new ParseDefinitions(savedURL.RetailerID, myData ,new CookieManager());
                 objForm.ShowDialog();
+                objForm.Dispose();
             }
         }
 

@@ -210,21 +210,24 @@ namespace PLManager.Tests
 
         // OK closes the dialog the main window opened with ShowDialog, and the main window takes input again.
         [Fact]
-        public void ParseDefinitionsOk_ClosesTheDialog_AndLeavesTheMainWindowEnabled()
+        public void ParseDefinitionsOk_ClosesAndDisposesTheDialog_AndLeavesTheMainWindowEnabled()
         {
             using (var ui = new Ui())
             using (var form = Open())
             {
+                Form dialog = null;
                 bool closedByOk = false;
                 ui.OnDialog = f =>
                 {
-                    Ui.Call(f, "btnOK_Click", null, EventArgs.Empty);
+                    Ui.Call(dialog = f, "btnOK_Click", null, EventArgs.Empty);
                     closedByOk = !f.Visible;
                 };
                 Ui.Get<TextBox>(form, "__ContentStoreID").Text = "9001";
                 Ui.Call(form, "btnGetPage_Click", null, EventArgs.Empty);
 
-                Assert.True(Ui.Pump(() => closedByOk));
+                // Disposed once closed, not left to the finalizer (see PLManager.button1_Click).
+                Assert.True(Ui.Pump(() => dialog != null && dialog.IsDisposed));
+                Assert.True(closedByOk);
                 Assert.True(form.Enabled);
                 Assert.Empty(ui.Messages);
             }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -97,7 +98,7 @@ namespace PLManager.Tests
         {
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             try { return m.Invoke(target, args); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
         }
 
         /// <summary>A private field of a form, usually one of its controls.</summary>
