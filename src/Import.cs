@@ -250,13 +250,14 @@ namespace PLManager
 		}
 
 		/// <summary>
-		/// Items are appended without clearing, so picking a second source adds its definitions
-		/// after the ones already listed.
+		/// The list is cleared first, so picking another source lists only that source's
+		/// definitions.
 		/// </summary>
 		private void LoadParseDefinitions(int retailerID)
 		{
 			DataTable dt = dbHelper.GetAllParseDefinitionsByRetailer(retailerID);
 			String parseDefinitionName = String.Empty;
+			_ParseDefinition.Items.Clear();
 
 			for (int i = 0; i < dt.Rows.Count; i++)
 			{
@@ -287,8 +288,8 @@ namespace PLManager
 			try
 			{
 				// Both source lists share this handler, so it runs on a change to either; it
-				// returns early only when both are on the placeholder.
-				if (this._retailer.SelectedIndex == 0 && this._RawDataProviderDD.SelectedIndex == 0) // Nothing Selected
+				// returns early when neither has a source chosen (placeholder or no selection).
+				if (this._retailer.SelectedIndex <= 0 && this._RawDataProviderDD.SelectedIndex <= 0) // Nothing Selected
 				{
 					MessageBox.Show("Please select either a Seller or Raw Data Provider to import definitions from!");
 					this._retailer.Focus();
@@ -341,7 +342,7 @@ namespace PLManager
 		{
 			// A single import needs a chosen definition; "import all" takes every listed one.
 			if ((this._ParseDefinition.SelectedIndex < 0 && !this._ImportAllParseDefinition.Checked)
-				|| (this._retailer.SelectedIndex == 0 && this._RawDataProviderDD.SelectedIndex == 0))
+				|| (this._retailer.SelectedIndex <= 0 && this._RawDataProviderDD.SelectedIndex <= 0))
 			{
 				MessageBox.Show("Please make sure a Seller or DataProvider and Parse Definition have been selected!");
 				return;
@@ -374,9 +375,8 @@ namespace PLManager
 			{
 				if (this._ImportAllParseDefinition.Checked)
 				{
-					// Copies every listed definition, including those added from earlier source
-					// choices, one call at a time; a failure stops the rest, and those already
-					// copied remain.
+					// Copies every listed definition of the chosen source, one call at a time; a
+					// failure stops the rest, and those already copied remain.
 					foreach (types.ListItem li in this._ParseDefinition.Items)
 					{
 						Guid parseDefinitionGUID = li.ItemGuid;

@@ -423,11 +423,11 @@ namespace PLManager
             int retailerId = 0;
             // A base seller with no positive ID falls back to the ID that the data provider
             // emulates.
-            if (currentRetailer.RetailerId > 0)
+            if (currentRetailer != null && currentRetailer.RetailerId > 0)
             {
                 retailerId = currentRetailer.RetailerId;
             }
-            else
+            else if (currentDataProvider != null)
             {
                 retailerId = currentDataProvider.RetailerIDToEmulate;
             }
@@ -535,17 +535,30 @@ namespace PLManager
 
             Guid myKey = new Guid(ConfigurationManager.AppSettings["myKey"]);
 
-            // Re-enabled after the fetch. Exceptions from GetWebData are caught, so the button
-            // comes back on the URL path even when the fetch fails.
+            // Re-enabled after the fetch. Exceptions from GetWebData and from the content store are
+            // caught, so the button comes back even when the fetch fails.
             btnGetPage.Enabled = false;
 
             CookieManager cookieManager = new CookieManager();
 
 			if (conentStoreId > 0)
 			{
-				AxContentItem contentItem = await new AxContentDownload().GetContentWithMetaData(conentStoreId, myKey);
+				AxContentItem contentItem;
+				try
+				{
+					contentItem = await new AxContentDownload().GetContentWithMetaData(conentStoreId, myKey);
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					btnGetPage.Enabled = true;
+					return;
+				}
 
-				if (contentItem.SellerId == 0)
+				// A seller that is not in the combo (not an active vendor) is asked for like an
+				// unknown one.
+				int sellerIndex;
+				if (contentItem.SellerId == 0 || !_sellerIndexInComboBox.TryGetValue(contentItem.SellerId, out sellerIndex))
 				{
 					MessageBox.Show("Could not determine the seller from the content store ID. Please select the seller.");
 					if (cboRetailers.SelectedIndex == -1)
@@ -553,11 +566,11 @@ namespace PLManager
 				}
 				else
 				{
-					// Content items name their seller by ID. The seller must be in the combo index
-					// map, which holds only the vendors loaded at startup. Setting SelectedIndex
-					// also fires cboRetailers_SelectedIndexChanged, which reloads the saved URLs
-					// for that seller.
-					cboRetailers.SelectedIndex = _sellerIndexInComboBox[contentItem.SellerId];
+					// Content items name their seller by ID, found in the combo index map, which
+					// holds the vendors loaded at startup. Setting SelectedIndex also fires
+					// cboRetailers_SelectedIndexChanged, which reloads the saved URLs for that
+					// seller.
+					cboRetailers.SelectedIndex = sellerIndex;
 				}
 
 				try
@@ -664,11 +677,10 @@ namespace PLManager
             if (currentRetailer != null)
             {
                  __SelectedSeller.Text = string.Format("{0} - {1} - {2}",currentRetailer.RetailerName,currentRetailer.RetailerId,currentRetailer.CrawlerVersion);
+                 // The saved-URL list is rebuilt whenever a seller is selected.
+                 LoadSavedURLs(currentRetailer.RetailerId);
             }
 
-            // This is reached with the seller that was just selected. The saved-URL list is
-            // rebuilt on every selection change.
-            LoadSavedURLs(currentRetailer.RetailerId);
             checkURLUsage();
         }
 
@@ -677,6 +689,12 @@ namespace PLManager
             if (!string.IsNullOrWhiteSpace(cboRetailers.Text.Trim()))
             {
                 currentRetailer = (RetailerModel)cboRetailers.SelectedItem;
+            }
+            if (currentRetailer == null)
+            {
+                MessageBox.Show("Please select a retailer first");
+                cboRetailers.Focus();
+                return;
             }
             Process.Start(string.Format("https://admin.shopadmin.example/retailers/retaileradmin.aspx?sellerid={0}",
                 currentRetailer.RetailerId));

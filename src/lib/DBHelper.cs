@@ -122,10 +122,9 @@ namespace PLManager.lib
 
             try
             {
-                // This name is database-qualified, so it runs against PriceLister_dev whatever
-                // database the connection string names. The same holds for the other three-part
-                // names here.
-                SqlComm.CommandText = "PriceLister_dev.dbo.spPLManagerURLInsert";
+                // Not database-qualified, so the URL is written to the database the connection
+                // string names, where spPLManagerURLList reads it.
+                SqlComm.CommandText = "dbo.spPLManagerURLInsert";
                 SqlComm.CommandTimeout = 30;
                 SqlComm.CommandType = System.Data.CommandType.StoredProcedure;
                 SqlComm.Connection = conn;
@@ -148,7 +147,7 @@ namespace PLManager.lib
 
             try
             {
-                SqlComm.CommandText = "PriceLister_dev.dbo.spPLManagerURLDelete";
+                SqlComm.CommandText = "dbo.spPLManagerURLDelete";
                 SqlComm.CommandTimeout = 30;
                 SqlComm.CommandType = System.Data.CommandType.StoredProcedure;
                 SqlComm.Connection = conn;
@@ -228,7 +227,7 @@ namespace PLManager.lib
 
             try
             {
-                SqlComm.CommandText = "PriceLister_dev.dbo.spPLManagerSellerNoteUpdate";
+                SqlComm.CommandText = "dbo.spPLManagerSellerNoteUpdate";
                 SqlComm.CommandTimeout = 30;
                 SqlComm.CommandType = System.Data.CommandType.StoredProcedure;
                 SqlComm.Connection = conn;

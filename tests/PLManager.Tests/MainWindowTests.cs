@@ -190,22 +190,57 @@ namespace PLManager.Tests
             }
         }
 
-        [Fact]
-        public void GetPageByContentStoreId_OfAnUnknownPage_AsksForTheSeller_AndStopsWithoutOne()
+        // A page the store does not hold, and one of a seller that is not listed (not active).
+        [Theory]
+        [InlineData("987654")]
+        [InlineData("9901")]
+        public void GetPageByContentStoreId_OfAnUnknownPageOrSeller_AsksForTheSeller_AndStopsWithoutOne(string contentId)
         {
-            using (var ui = new Ui())
-            using (var form = Open())
+            string unlisted = Path.Combine(StandIns.Root, "stubs", "data", "pages", "9901_199.html");
+            File.WriteAllText(unlisted, "<html><h1>Unlisted</h1></html>");
+            try
             {
-                var dialogs = Dialogs(ui);
-                Ui.Get<TextBox>(form, "__ContentStoreID").Text = "987654";
-                Ui.Call(form, "btnGetPage_Click", null, EventArgs.Empty);
+                using (var ui = new Ui())
+                using (var form = Open())
+                {
+                    var dialogs = Dialogs(ui);
+                    Ui.Get<TextBox>(form, "__ContentStoreID").Text = contentId;
+                    Ui.Call(form, "btnGetPage_Click", null, EventArgs.Empty);
 
-                Assert.True(Ui.Pump(() => ui.Messages.Count > 0));
-                Ui.Pump(500);
-                Assert.Equal(new[] { "Could not determine the seller from the content store ID. Please select the seller." }, ui.Messages);
-                Assert.Empty(dialogs);
-                Assert.Equal(-1, Ui.Get<ComboBox>(form, "cboRetailers").SelectedIndex);
+                    Assert.True(Ui.Pump(() => ui.Messages.Count > 0));
+                    Ui.Pump(500);
+                    Assert.Equal(new[] { "Could not determine the seller from the content store ID. Please select the seller." }, ui.Messages);
+                    Assert.Empty(dialogs);
+                    Assert.Equal(-1, Ui.Get<ComboBox>(form, "cboRetailers").SelectedIndex);
+                }
             }
+            finally { File.Delete(unlisted); }
+        }
+
+        // The content store does not answer: the error is shown and Get Page can be pressed again.
+        [Fact]
+        public void GetPageByContentStoreId_WhenTheDownloadFails_ShowsTheError_AndEnablesGetPage()
+        {
+            var setting = StandIns.Settings["contentStoreUrl"];
+            string url = setting.Value;
+            setting.Value = "http://127.0.0.1:" + StandIns.FreePort() + "/alexandriadataservice.svc";
+            try
+            {
+                using (var ui = new Ui())
+                using (var form = Open())
+                {
+                    var dialogs = Dialogs(ui);
+                    Ui.Get<TextBox>(form, "__ContentStoreID").Text = "9001";
+                    Ui.Call(form, "btnGetPage_Click", null, EventArgs.Empty);
+
+                    Assert.True(Ui.Pump(() => ui.Messages.Count > 0));
+                    Ui.Pump(500);
+                    Assert.Single(ui.Messages);
+                    Assert.Empty(dialogs);
+                    Assert.True(Ui.Get<Button>(form, "btnGetPage").Enabled);
+                }
+            }
+            finally { setting.Value = url; }
         }
 
         // OK closes the dialog the main window opened with ShowDialog, and the main window takes input again.
@@ -304,16 +339,20 @@ namespace PLManager.Tests
         }
 
         // No browser here: Process.Start is reached with the admin page and fails to find a handler.
+        // Before a seller is chosen the link asks for one.
         [Fact]
         public void SellerLink_StartsTheSellersAdminPage()
         {
             using (var ui = new Ui())
             using (var form = Open())
             {
-                Select(form, 102);
                 var handler = form.GetType().GetMethod("lnkLblSellerId_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
-                var ex = Assert.Throws<TargetInvocationException>(() =>
-                    handler.Invoke(form, new object[] { Ui.Get<LinkLabel>(form, "_lnkLblSellerId"), new LinkLabelLinkClickedEventArgs(null) }));
+                object[] click = { Ui.Get<LinkLabel>(form, "_lnkLblSellerId"), new LinkLabelLinkClickedEventArgs(null) };
+                handler.Invoke(form, click);
+                Assert.Equal(new[] { "Please select a retailer first" }, ui.Messages);
+
+                Select(form, 102);
+                var ex = Assert.Throws<TargetInvocationException>(() => handler.Invoke(form, click));
                 Assert.IsType<Win32Exception>(ex.InnerException);
                 Assert.Contains("System.Diagnostics.Process.Start", ex.InnerException.StackTrace);
             }

@@ -33,7 +33,17 @@ namespace PLManager.Tests
             return new Uri(new Uri(ConfigurationManager.AppSettings["contentStoreUrl"]), path).ToString();
         }
 
-        private static int FreePort()
+        /// <summary>The app settings the program reads: the cached section of Mono's configuration system.</summary>
+        public static KeyValueConfigurationCollection Settings
+        {
+            get
+            {
+                object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                return ((Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
+            }
+        }
+
+        public static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -52,9 +62,7 @@ namespace PLManager.Tests
                 string db = Path.Combine(Path.GetTempPath(), "plmanager-test-" + Guid.NewGuid().ToString("N") + ".db");
                 string root = Root;
                 int sqlPort = FreePort(), httpPort = FreePort();
-                // The settings the program reads are the cached section of Mono's configuration system.
-                object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                var settings = ((Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
+                var settings = Settings;
                 foreach (string key in new[] { "dbConnectionString", "PSOPSConnectionString" })
                     settings[key].Value = settings[key].Value.Replace("127.0.0.1,14331", "127.0.0.1," + sqlPort);
                 settings["contentStoreUrl"].Value = settings["contentStoreUrl"].Value.Replace(":18081", ":" + httpPort);
