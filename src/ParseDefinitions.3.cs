@@ -139,7 +139,8 @@ namespace PLManager
         foreach (ucParseDefinition control2 in this.panel1.Controls)
         {
           // Shifting is done before the new control is added, so the new row never shifts itself.
-          if (control2.SequenceID >= num1)
+          // A position of zero or below adds no row, so nothing is shifted for it.
+          if (num1 > 0 && control2.SequenceID >= num1)
             ++control2.SequenceID;
         }
       }

@@ -187,9 +187,9 @@ namespace PLManager
 			// color is reset.
 			currentPosition = _webContent2.Text.ToLower().IndexOf(this._findText.Text.ToLower(),0);
 
-			// A match at position 0 or 1 is treated the same as no match, so a hit in the first
-			// two characters is not highlighted or counted, and the count stays 0.
-			if (currentPosition > 1)
+			// A match anywhere, from position 0 on, is highlighted and counted; an empty search
+			// text counts nothing.
+			if (currentPosition >= 0 && this._findText.Text != string.Empty)
 			{
 				while (endOfText == false)
 				{
@@ -437,11 +437,14 @@ namespace PLManager
             this._OfferLandingPage.Text = o.LandingPage;
             this._OfferRestrictions.Text = o.Restrictions;
 
-			// Tags may be null. In that case the previous offer's tags stay in the box unless
-			// ClearAllBoxes has cleared it.
+			// Tags may be null; the box is then emptied, so no earlier offer's tags stay in it.
 			if (o.Tags != null )
 			{
 				this._OfferTags.Text = o.Tags.ToString();
+			}
+			else
+			{
+				this._OfferTags.Text = string.Empty;
 			}
 
 			this._isProductSpecific.Text = o.IsProductSpecific.ToString();
@@ -458,8 +461,8 @@ namespace PLManager
 
 			currentPosition = this._Content3.Text.ToLower().IndexOf(this._FindText3.Text.ToLower(),0);
 
-			// As in the main find, a match at position 0 or 1 counts as no match.
-			if (currentPosition > 1)
+			// As in the main find, a match from position 0 on counts.
+			if (currentPosition >= 0 && this._FindText3.Text != string.Empty)
 			{
 				while (endOfText == false)
 				{
@@ -492,7 +495,7 @@ namespace PLManager
 
 			currentPosition = this._Content4.Text.ToLower().IndexOf(this._FindText4.Text.ToLower(),0);
 
-			if (currentPosition > 1)
+			if (currentPosition >= 0 && this._FindText4.Text != string.Empty)
 			{
 				while (endOfText == false)
 				{
@@ -525,7 +528,7 @@ namespace PLManager
 
 			currentPosition = this._Content5.Text.ToLower().IndexOf(this._FindText5.Text.ToLower(),0);
 
-			if (currentPosition > 1)
+			if (currentPosition >= 0 && this._FindText5.Text != string.Empty)
 			{
 				while (endOfText == false)
 				{
@@ -609,8 +612,9 @@ namespace PLManager
 			try 
 			{
 				// Find-next starts after the current selection start plus the length of the search
-				// text, so it moves past a match that is already highlighted.
-				startPosition = _webContent2.SelectionStart + _findText.TextLength;
+				// text, so it moves past a match that is already highlighted; near the end of the
+				// text it starts at the end and finds nothing.
+				startPosition = Math.Min(_webContent2.SelectionStart + _findText.TextLength, _webContent2.TextLength);
 			}
 			catch 
 			{
@@ -622,8 +626,8 @@ namespace PLManager
 
 			pos = _webContent2.Text.ToLower().IndexOf(this._findText.Text.ToLower(),startPosition);
 
-			// As with the counting search, a hit at position 0 or 1 is not highlighted.
-			if (pos > 1)
+			// As with the counting search, a hit from position 0 on is highlighted.
+			if (pos >= 0)
 			{
 				_webContent2.SelectionStart = pos;
 				_webContent2.SelectionLength = this._findText.Text.Length;

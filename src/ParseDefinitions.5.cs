@@ -204,6 +204,8 @@ namespace PLManager
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        // Counted as bad content below, not parsed with the previous page.
+                        webcontent = null;
                     }
                 }
                 else
@@ -223,8 +225,8 @@ namespace PLManager
                 }
 
                 // The download returns this message as page text instead of throwing, so a failed
-                // fetch is detected by its wording.
-                if (webcontent.Contains("An error occured while retrieving the url"))
+                // fetch is detected by its wording, or by the null left by a download that threw.
+                if (webcontent == null || webcontent.Contains("An error occured while retrieving the url"))
                 {
                     badContentCount++;
                     
@@ -353,8 +355,10 @@ namespace PLManager
             // Update the Alexandria Data
             updateDBData.Merge(parseResultsData);
 
-            // Pages holding the download error text are taken out of the denominator so they don't
-            // lower every field's percentage.
+            // The denominator is the pages returned, fewer than requested when the seller has
+            // fewer stored. Pages holding the download error text are taken out of it so they
+            // don't lower every field's percentage.
+            urlCount = updateDBData.Rows.Count;
             if (badContentCount > 0)
             {
                 urlCount = urlCount - badContentCount;
@@ -362,9 +366,11 @@ namespace PLManager
                 lblValidURLs.Visible = true;
             }
 
-            // Percentages are floored against urlCount, which is the requested count minus bad
-            // pages, not the rows actually returned. For example, 37 found with 50 requested and 2
-            // bad gives 37 / 48 * 100 = 77.08, shown as 77%.
+            // Percentages are floored against urlCount, the pages returned minus bad pages. For
+            // example, 37 found with 50 returned and 2 bad gives 37 / 48 * 100 = 77.08, shown as
+            // 77%. With no valid page every count is 0, and 0% is shown.
+            if (urlCount == 0)
+                urlCount = 1;
             lblSellerTestPrice.Text = $"{Math.Floor((decimal)priceCount / urlCount * 100)}%";
             lblSellerTestStock.Text = $"{Math.Floor((decimal)stockCount / urlCount * 100)}%";
             lblSellerTestShort.Text = $"{Math.Floor((decimal)shortCount / urlCount * 100)}%";
@@ -555,12 +561,18 @@ namespace PLManager
             }
 
             // The re-run divides by every row in the grid, including zero-id and bad-content rows,
-            // so its percentages can differ from the first run for the same pages.
+            // so its percentages can differ from the first run for the same pages. An empty grid
+            // shows 0%.
             urlCount = updateDBData.Rows.Count;
+            if (urlCount == 0)
+                urlCount = 1;
 
             foreach (DataRow row in updateDBData.Rows)
             {
                 contentStoreID = row["contentID"].GetDBValue(0L);
+                // The flags are set again from this run, so a field that no longer parses is shown
+                // as missing.
+                row["Price"] = row["Stock"] = row["Short"] = row["Mfg Name"] = row["Mfg Part No"] = row["Vendor PID"] = false;
 
                 if (contentStoreID != 0)
                 {
@@ -571,6 +583,8 @@ namespace PLManager
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        // Not parsed: the previous row's page is not credited to this one.
+                        continue;
                     }
                 }
                 else
@@ -595,8 +609,6 @@ namespace PLManager
                     if (parsedContent.Price.Length == 1)
                     {
                         priceCount++;
-                        // Flags are only set to true here, so a true value from the earlier run
-                        // stays in the row.
                         row["Price"] = true;
                     }
                     else if (parsedContent.Price.Length > 1)
@@ -754,8 +766,11 @@ namespace PLManager
             __SellerRegExParse_Results.Clear();
 
             var myOtherSelectedItem = new ParseGroup();
-            // The cast gives null when nothing is selected, and ID is then read from it directly.
+            // The cast gives null when nothing is selected, for example while the list is
+            // refilled; there is then nothing to show.
             myOtherSelectedItem = (ParseGroup)_RegExsList.SelectedItem;
+            if (myOtherSelectedItem == null)
+                return;
             currentSelectedSellerRegExID = myOtherSelectedItem.ID;
 
             // get regex entry
@@ -800,6 +815,11 @@ namespace PLManager
             SellerRegularExpression selectedSellerRegEx = new SellerRegularExpression();
 
             selectedSellerRegEx = sellerRegularExpressions.Find(x => x.RegExID == currentSelectedSellerRegExID);
+            if (selectedSellerRegEx == null)
+            {
+                MessageBox.Show("Please select a regular expression first");
+                return;
+            }
 
             var iWA = new WebAccess();
             // The flags are passed by position, so their order must match the parameter order of
@@ -860,9 +880,14 @@ namespace PLManager
             RetailerId = _currentRetailerId;
             // Requires a type to be selected; the selected RegExItem holds the type id.
             RegExTypeId = ((RegExItem)__SellerRegEx_RegExType_DD.SelectedItem).RegExItemID;
+            UrlDecodePreProcess = __SellerRegEx_URLDecodePreProcess_CB.Checked;
+            UrlDecodePostProcess = __SellerRegEx_URLDecodePostProcess_CB.Checked;
+            HtmlDecodeUrl = __SellerRegEx_HTMLDecodeURL_CB.Checked;
+            UrlEncodePreProcess = __SellerRegEx_URLEncodePreProcess_CB.Checked;
+            UrlEncodePostProcess = __SellerRegEx_URLEncodePpostProcess_CB.Checked;
+            EnteredBy = AuthenticatedUser.CurrentUser.UserName;
 
-            // The flag, IsDeleted and EnteredBy values sent here are the defaults set above, not
-            // values read from the form.
+            // The flags come from the form's boxes; a saved expression is never deleted here.
             pdHelper.SellerRegularExpressionUpsert(RegExId,
                                                         RegExName,
                                                         RegExRegEx,

@@ -6,11 +6,11 @@ namespace PLManager
         private string regexItemName;
 
         /// <summary>
-        /// List controls show this name; a null name throws here.
+        /// List controls show this name; an item without one shows empty text.
         /// </summary>
         public override string ToString()
         {
-            return regexItemName.ToString();
+            return regexItemName ?? string.Empty;
         }
 
         public int RegExItemID { get => regExItemID; set => regExItemID = value; }

@@ -68,8 +68,9 @@ namespace PLManager
 
 		public PriceLister.PLCommonLib.Types.CompareOperatorTypes ParseCompareType
 		{
-			get	{ return (PriceLister.PLCommonLib.Types.CompareOperatorTypes)Enum.Parse(typeof(PriceLister.PLCommonLib.Types.CompareOperatorTypes), cboParseCompareType.Text.ToString(), true); }
-			set { cboParseCompareType.SelectedText = value.ToString(); }
+			// With no type chosen yet the first type, EQUALS, is read.
+			get	{ return cboParseCompareType.Text == string.Empty ? default(PriceLister.PLCommonLib.Types.CompareOperatorTypes) : (PriceLister.PLCommonLib.Types.CompareOperatorTypes)Enum.Parse(typeof(PriceLister.PLCommonLib.Types.CompareOperatorTypes), cboParseCompareType.Text.ToString(), true); }
+			set { cboParseCompareType.Text = value.ToString(); }
 		}		
 
 		public string _Object

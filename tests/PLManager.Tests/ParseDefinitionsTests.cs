@@ -151,6 +151,11 @@ namespace PLManager.Tests
 
                 Click(form, "btnAddLogicDefinition_Click");
                 Assert.Equal(new[] { 1, 2 }, LogicRows(form).Select(l => l.SequenceID));
+                // The stored type is shown; a new row without one is read as the first type.
+                var logic = (ParseDefinitionLogicRecord[])Ui.Call(form, "BuildParseDefinionLogicRecordArrayFromForm", false);
+                Assert.Equal(new[] { "LESSTHAN", "EQUALS" }, logic.OrderBy(l => l.SequenceID).Select(l => l.ParseCompareType.ToString()));
+                LogicRows(form)[0].ParseCompareType = CompareOperatorTypes.EXISTS;
+                Assert.Equal(CompareOperatorTypes.EXISTS, LogicRows(form)[0].ParseCompareType);
                 G<TextBox>(form, "_logicDefinition").Text = "1";
                 Click(form, "btnRemoveDefinition_Click");
                 Assert.Equal(new[] { 1 }, LogicRows(form).Select(l => l.SequenceID));
@@ -348,18 +353,23 @@ namespace PLManager.Tests
         {
             int sample = Helper().LoadParseDefinitionsForRetailer(101).Length;
             string first = null;
+            int listed = 0;
             using (var ui = new Ui())
             using (var form = Open(956))
             {
                 ui.OnDialog = f =>
                 {
+                    // Only the last chosen source's definitions are listed.
                     var sellers = G<ComboBox>(f, "_retailer");
-                    sellers.SelectedIndex = sellers.Items.Cast<ListItem>().ToList().FindIndex(i => i.ItemID == 101);
+                    foreach (int seller in new[] { 102, 101 })
+                        sellers.SelectedIndex = sellers.Items.Cast<ListItem>().ToList().FindIndex(i => i.ItemID == seller);
+                    listed = G<ComboBox>(f, "_ParseDefinition").Items.Count;
                     G<ComboBox>(f, "_ParseDefinition").SelectedIndex = 0;
                     first = Text(f, "_ParseDefinitionName");
                     Ui.Call(f, "button1_Click", null, EventArgs.Empty);
                 };
                 Click(form, "_Import_Click");
+                Assert.Equal(sample, listed);
                 Assert.Equal(new[] { first }, Names(form));
                 Assert.StartsWith("Acme ", first);
 
@@ -432,6 +442,13 @@ namespace PLManager.Tests
                 Click(form, "button8_Click");
                 Assert.Equal(hit2, page.SelectionStart);
                 Assert.Equal(8, page.SelectionLength);
+                // A hit at the very start counts; find-next from near the end finds nothing more.
+                G<TextBox>(form, "_findText").Text = "<html";
+                Click(form, "button1_Click");
+                Assert.Equal("1", Text(form, "_OccurencesFound"));
+                page.SelectionStart = page.TextLength - 2;
+                Click(form, "button8_Click");
+                Assert.Equal(page.TextLength - 2, page.SelectionStart);
                 Click(form, "button4_Click_1");
                 Assert.Equal("", Text(form, "_findText"));
 
@@ -439,12 +456,12 @@ namespace PLManager.Tests
                 {
                     var content = G<RichTextBox>(form, "_Content" + tab);
                     content.Text = "one two one TWO one";
-                    G<TextBox>(form, "_FindText" + tab).Text = "two";
+                    G<TextBox>(form, "_FindText" + tab).Text = "ONE";
                     // A second search finds the same: searching leaves the content as it was.
                     for (int i = 0; i < 2; i++)
                     {
                         Click(form, "button" + (tab + 2) + "_Click");
-                        Assert.Equal("2", Text(form, "_OccurencesFound" + tab));
+                        Assert.Equal("3", Text(form, "_OccurencesFound" + tab));
                         Assert.Equal("one two one TWO one", content.Text);
                     }
                 }
@@ -549,7 +566,8 @@ namespace PLManager.Tests
             using (var form = Open(101))
             {
                 var grid = G<DataGridView>(form, "dgSellerTestResults");
-                G<TextBox>(form, "tbSellerTestURLCount").Text = "5";
+                // More pages asked for than the seller has: the five stored ones are the whole.
+                G<TextBox>(form, "tbSellerTestURLCount").Text = "10";
                 Click(form, "btnSellerTestRun_Click");
                 Assert.True(Ui.Pump(() => grid.DataSource != null, 30000));
                 string[] labels = { "lblSellerTestPrice", "lblSellerTestStock", "lblSellerTestShort", "lblSellerTestMfgName", "lblSellerTestMfgPartNo", "lblSellerTestMfgVendorPID" };
@@ -560,11 +578,16 @@ namespace PLManager.Tests
                 Assert.Equal(new object[] { true, false, true, true, false, true }, new[] { "Price", "Stock", "Short", "Mfg Name", "Mfg Part No", "Vendor PID" }.Select(c => charger[c]));
                 Assert.Equal(5, grid.Rows.Count);
 
+                // The re-run takes the definitions as changed since: the brand is no longer found.
                 foreach (string l in labels)
                     G<Label>(form, l).Text = "";
+                foreach (ParseDefinitionRecord r in G<ParseDefinition[]>(form, "retailerParseDefinitions").SelectMany(d => d.ParseDefinitionRecords).Where(r => r.ParseDefinitionField == F.MANUFACTURER))
+                    r.BeginText = "<span class=\"maker\">";
                 Click(form, "btnSellerTestReRun_Click");
                 Assert.True(Ui.Pump(() => Text(form, "lblSellerTestMfgVendorPID") != "", 30000));
+                expected[3] = "0%";
                 Assert.Equal(expected, labels.Select(l => Text(form, l)));
+                Assert.False((bool)charger["Mfg Name"]);
 
                 DataGridViewRow monitor = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == 9003);
                 grid.CurrentCell = monitor.Cells[0];
@@ -572,6 +595,24 @@ namespace PLManager.Tests
                 Assert.True(Ui.Pump(() => Items(form, "_shortDescription").Length > 0));
                 Assert.Equal(new[] { "Vista 27\" 4K Monitor" }, Items(form, "_shortDescription"));
                 Assert.Equal("9003", Text(form, "__ContentStoreIDText"));
+                Assert.Empty(ui.Messages);
+            }
+        }
+
+        // A seller without stored pages: nothing found, on the run and on the re-run.
+        [Fact]
+        public void SellerTest_OfASellerWithoutStoredPages_ShowsNoneFound_AndReRuns()
+        {
+            using (var ui = new Ui())
+            using (var form = Open(950, null))
+            {
+                Click(form, "btnSellerTestRun_Click");
+                Assert.True(Ui.Pump(() => G<DataGridView>(form, "dgSellerTestResults").DataSource != null, 30000));
+                Assert.Equal("0%", Text(form, "lblSellerTestPrice"));
+                G<Label>(form, "lblSellerTestPrice").Text = "";
+                Click(form, "btnSellerTestReRun_Click");
+                Assert.True(Ui.Pump(() => Text(form, "lblSellerTestPrice") != "", 30000));
+                Assert.Equal("0%", Text(form, "lblSellerTestPrice"));
                 Assert.Empty(ui.Messages);
             }
         }
@@ -584,6 +625,8 @@ namespace PLManager.Tests
             using (var ui = new Ui())
             using (var form = Open(959))
             {
+                Click(form, "__ParseRegExs_Click");
+                Assert.Equal(new[] { "Please select a regular expression first" }, ui.Messages);
                 G<ListBox>(form, "_RegExsList").SelectedIndex = 0;
                 Assert.Equal("Links", Text(form, "__SellerRegExName_TB"));
                 Assert.Equal("Product URL", G<ComboBox>(form, "__SellerRegEx_RegExType_DD").SelectedItem.ToString());
@@ -594,10 +637,16 @@ namespace PLManager.Tests
 
                 G<TextBox>(form, "__SellerRegExName_TB").Text = "Product links";
                 G<TextBox>(form, "__SellerRegEx_AppendText_TB").Text = "?ref=pl";
+                G<CheckBox>(form, "__SellerRegEx_HTMLDecodeURL_CB").Checked = true;
                 Click(form, "__SellerRegEx_SaveBTN_Click");
                 SellerRegularExpression saved = Helper().LoadSellerRegularExpressions(959).Single();
                 Assert.Equal(("Product links", "?ref=pl", "Product URL"), (saved.RegExName, saved.AppendText, saved.RegExTypeName));
-                Assert.Empty(ui.Messages);
+                Assert.Equal((true, false, AuthenticatedUser.CurrentUser.UserName), (saved.HtmlDecodeURL, saved.UrlDecodePreProcess, saved.LastModifiedBy));
+
+                // A cleared selection shows nothing and leaves the form as it was.
+                G<ListBox>(form, "_RegExsList").SelectedIndex = -1;
+                Assert.Equal("Product links", Text(form, "__SellerRegExName_TB"));
+                Assert.Single(ui.Messages);
             }
         }
 
