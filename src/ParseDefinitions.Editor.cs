@@ -79,10 +79,10 @@ namespace PLManager
         parseGroup.ParseDefinitionName = retailerParseDefinition.ParseDefinitionName;
         // The list title reads as name, date modified in brackets, then parse time. For example:
         // "Main (01/02/2020 10:00:00) - 35ms ".
-        parseGroup.ParseTitle = string.Format("{0} ({1}) - {2}ms ", (object) retailerParseDefinition.ParseDefinitionName, (object) retailerParseDefinition.DateModified, (object) retailerParseDefinition.ParseTimeMS);
+        parseGroup.ParseTitle = string.Format("{0} ({1}) - {2}ms ", retailerParseDefinition.ParseDefinitionName, retailerParseDefinition.DateModified, retailerParseDefinition.ParseTimeMS);
         parseGroup.ValidParse = retailerParseDefinition.ValidParse;
         parseGroup.ParseTimeMS = retailerParseDefinition.ParseTimeMS;
-        this._parseDefinitionList.Items.Add((object) parseGroup);
+        this._parseDefinitionList.Items.Add(parseGroup);
       }
     }
 
@@ -98,25 +98,22 @@ namespace PLManager
         parseGroup.ParseDefinitionName = regularExpression.RegExName;
         // The title puts the upper-case type name first, for example "PRICE MyRegEx (date) - 12ms
         // ".
-        parseGroup.ParseTitle = string.Format("{1} {0} ({2}) - {3}ms ", (object) regularExpression.RegExName, (object) regularExpression.RegExTypeName.ToUpper(), (object) regularExpression.DateModified, (object) regularExpression.ParseTimeMS);
+        parseGroup.ParseTitle = string.Format("{1} {0} ({2}) - {3}ms ", regularExpression.RegExName, regularExpression.RegExTypeName.ToUpper(), regularExpression.DateModified, regularExpression.ParseTimeMS);
         parseGroup.ValidParse = regularExpression.ValidParse;
         parseGroup.ParseTimeMS = regularExpression.ParseTimeMS;
-        this._RegExsList.Items.Add((object) parseGroup);
+        this._RegExsList.Items.Add(parseGroup);
       }
       DataView defaultView = new PriceLister.PLCommonLib.Lib.DbHelper().ExecuteCommand("PriceLister_dev.dbo.spRegExTypeList", 90).DefaultView;
-      string str = string.Empty;
-      int num = 0;
-      RegExItem regExItem = (RegExItem) null;
       // Each regex type row becomes an item in the type dropdown, added after any items already
       // there.
       for (int index = 0; index < defaultView.Count; ++index)
       {
-        str = defaultView[index]["regExTypeName"].ToString().Trim();
-        num = int.Parse(defaultView[index]["regExTypeID"].ToString());
-        regExItem = new RegExItem();
-        regExItem.RegExItemID = num;
-        regExItem.RegExItemName = str;
-        this.__SellerRegEx_RegExType_DD.Items.Add((object) regExItem);
+        string regExTypeName = defaultView[index]["regExTypeName"].ToString().Trim();
+        int regExTypeId = int.Parse(defaultView[index]["regExTypeID"].ToString());
+        RegExItem regExItem = new RegExItem();
+        regExItem.RegExItemID = regExTypeId;
+        regExItem.RegExItemName = regExTypeName;
+        this.__SellerRegEx_RegExType_DD.Items.Add(regExItem);
       }
     }
 
@@ -152,8 +149,8 @@ namespace PLManager
       if (num1 > 0)
       {
         control1.SequenceID = num1;
-        this.panel1.Controls.Add((Control) control1);
-        this.panel1.Controls.SetChildIndex((Control) control1, num1 - 1);
+        this.panel1.Controls.Add(control1);
+        this.panel1.Controls.SetChildIndex(control1, num1 - 1);
       }
       else
         MessageBox.Show("New ParseDefinition NOT added!");
@@ -210,7 +207,7 @@ namespace PLManager
           if (pd.ParseDefinitionRecords.Length > 1 & flag1 && flag2)
           {
             // This is only a warning. The save still goes ahead after the user clicks OK.
-            MessageBox.Show(string.Format("Verify that {0} is PRICE and not BASKETPRICE.", (object) pd.ParseDefinitionName), "Warning - Verify Parse Definition is PRICE or BASKETPRICE", MessageBoxButtons.OK);
+            MessageBox.Show(string.Format("Verify that {0} is PRICE and not BASKETPRICE.", pd.ParseDefinitionName), "Warning - Verify Parse Definition is PRICE or BASKETPRICE", MessageBoxButtons.OK);
           }
           foreach (ParseDefinitionRecord parseDefinitionRecord in pd.ParseDefinitionRecords)
           {
@@ -361,7 +358,7 @@ namespace PLManager
         definitionLogicRecord.ParseCompareType = control.ParseCompareType;
         definitionLogicRecord._Object = control._Object;
         definitionLogicRecord.PreProcess = control.PreProcess;
-        arrayList.Add((object) definitionLogicRecord);
+        arrayList.Add(definitionLogicRecord);
       }
       return (ParseDefinitionLogicRecord[]) arrayList.ToArray(typeof (ParseDefinitionLogicRecord));
     }
@@ -373,8 +370,8 @@ namespace PLManager
       control.SetParseDefinitionRecord(parseDefinitionRecord);
       // The record is kept in Tag so that a later save starts from it and preserves fields the
       // control does not show.
-      control.Tag = (object) parseDefinitionRecord;
-      this.panel1.Controls.Add((Control) control);
+      control.Tag = parseDefinitionRecord;
+      this.panel1.Controls.Add(control);
       return control;
     }
 
@@ -389,7 +386,7 @@ namespace PLManager
       control.LogicC = pdlr.LogicC;
       control.ParseCompareType = pdlr.ParseCompareType;
       control.PreProcess = pdlr.PreProcess;
-      this.panel2.Controls.Add((Control) control);
+      this.panel2.Controls.Add(control);
     }
 
     private void btnNew_Click(object sender, EventArgs e)
@@ -408,7 +405,7 @@ namespace PLManager
     {
       ucParseDefinitionLogic control = new ucParseDefinitionLogic();
       control.SequenceID = this.panel2.Controls.Count + 1;
-      this.panel2.Controls.Add((Control) control);
+      this.panel2.Controls.Add(control);
       this.panel2.AutoScrollPosition = new Point(0, 0);
       foreach (ucParseDefinitionLogic control1 in this.panel2.Controls)
         control1.ucParseDefinition_Layout();
@@ -453,7 +450,7 @@ namespace PLManager
     {
       // Nothing is deleted unless the user answers Yes. The stored item is removed before its
       // control.
-      if (MessageBox.Show(string.Format("Are you sure you want to delete the following sequence?\n{0}", (object) this._ParseDefinitionIndexToDelete.Text), "Confirm Delete", MessageBoxButtons.YesNo) == DialogResult.Yes)
+      if (MessageBox.Show(string.Format("Are you sure you want to delete the following sequence?\n{0}", this._ParseDefinitionIndexToDelete.Text), "Confirm Delete", MessageBoxButtons.YesNo) == DialogResult.Yes)
       {
         try
         {
@@ -606,7 +603,7 @@ namespace PLManager
         parseDefinition
       });
       this._ParseDefinitionStatus.Text = parseDefinition.ValidParse.ToString();
-      this.__ParseTimeMS2.Text = string.Format("{0}ms", (object) parseManager.ParseDefinitions[0].ParseTimeMS.ToString());
+      this.__ParseTimeMS2.Text = string.Format("{0}ms", parseManager.ParseDefinitions[0].ParseTimeMS.ToString());
     }
 
         /// <summary>
@@ -617,122 +614,122 @@ namespace PLManager
         {
             foreach (string str in pc.ShortDescription)
             {
-                this._shortDescription.Items.Add((object)str);
-                listBoxShortDescriptionBM.Items.Add((object)str);
+                this._shortDescription.Items.Add(str);
+                listBoxShortDescriptionBM.Items.Add(str);
             }
             foreach (string str in pc.ShortDescription2)
-                this._shortDescription2.Items.Add((object)str);
+                this._shortDescription2.Items.Add(str);
             foreach (string str in pc.LongDescription)
             {
-                this._longDescription.Items.Add((object)str);
-                listBoxLongDescriptionBM.Items.Add((object)str);
+                this._longDescription.Items.Add(str);
+                listBoxLongDescriptionBM.Items.Add(str);
             }
             foreach (string str in pc.Price)
-                this._price.Items.Add((object)str);
+                this._price.Items.Add(str);
             foreach (string str in pc.ListPrice)
-                this._listPrice.Items.Add((object)str);
+                this._listPrice.Items.Add(str);
             foreach (string str in pc.PriceWOVat)
-                this._vatPrice.Items.Add((object)str);
+                this._vatPrice.Items.Add(str);
             // Both rebates share one list, and both discounts share one list, so the order within
             // each list is rebate or discount 1 first, then 2.
             foreach (string str in pc.Rebate1)
-                this._mailInRebate.Items.Add((object)str);
+                this._mailInRebate.Items.Add(str);
             foreach (string str in pc.Rebate2)
-                this._mailInRebate.Items.Add((object)str);
+                this._mailInRebate.Items.Add(str);
             foreach (string str in pc.Discount1)
-                this._instantRebate.Items.Add((object)str);
+                this._instantRebate.Items.Add(str);
             foreach (string str in pc.Discount2)
-                this._instantRebate.Items.Add((object)str);
+                this._instantRebate.Items.Add(str);
             foreach (string str in pc.Manufacturer)
-                this._manufacturer.Items.Add((object)str);
+                this._manufacturer.Items.Add(str);
             foreach (string str in pc.ManufacturerPartNumber)
-                this._manufacturerPartNumber.Items.Add((object)str);
+                this._manufacturerPartNumber.Items.Add(str);
             foreach (string str in pc.QuantityInStock)
-                this._quantityInStock.Items.Add((object)str);
+                this._quantityInStock.Items.Add(str);
             foreach (string str in pc.UPC)
-                this._upc.Items.Add((object)str);
+                this._upc.Items.Add(str);
             foreach (string str in pc.SalesRank)
-                this._SalesRank.Items.Add((object)str);
+                this._SalesRank.Items.Add(str);
             foreach (string str in pc.RetailerProductID)
-                this._RetailerProductID.Items.Add((object)str);
+                this._RetailerProductID.Items.Add(str);
             foreach (string str in pc.RetailerPartNumber)
-                this._RetailerPartNumber.Items.Add((object)str);
+                this._RetailerPartNumber.Items.Add(str);
             foreach (string str in pc.StockDescription)
-                this._stock.Items.Add((object)str);
+                this._stock.Items.Add(str);
             foreach (string str in pc.ShippingCost)
-                this._ShippingCost.Items.Add((object)str);
+                this._ShippingCost.Items.Add(str);
             foreach (string str in pc.ProductImageURL)
             {
-                this._ProductImageURL.Items.Add((object)str);
-                this.listBoxProductImageUrlBM.Items.Add((object)str);
+                this._ProductImageURL.Items.Add(str);
+                this.listBoxProductImageUrlBM.Items.Add(str);
             }
             foreach (string str in pc.CategoryHTML)
-                this._CategoryHTML.Items.Add((object)str);
+                this._CategoryHTML.Items.Add(str);
             foreach (string str in pc.Misc)
-                this._misc.Items.Add((object)str);
+                this._misc.Items.Add(str);
             // Fields that have no list of their own go into the misc list with a label prefix, so
             // they can be told apart there.
             foreach (string str in pc.GameFormatID)
-                this._misc.Items.Add((object)string.Format("GameFormatID:{0}", (object) str));
+                this._misc.Items.Add(string.Format("GameFormatID:{0}", str));
             foreach (string str in pc.GameFormatName)
-                this._GameFormatName.Items.Add((object)str);
+                this._GameFormatName.Items.Add(str);
             foreach (string str in pc.GamesESRBRating)
-                this._GameESRBRating.Items.Add((object)str);
+                this._GameESRBRating.Items.Add(str);
             foreach (string str in pc.GameDeveloperName)
-                this._GameDeveloper.Items.Add((object)str);
+                this._GameDeveloper.Items.Add(str);
             foreach (string str in pc.GameDeveloperID)
-                this._misc.Items.Add((object)string.Format("GameDeveloperID:{0}", (object) str));
+                this._misc.Items.Add(string.Format("GameDeveloperID:{0}", str));
             foreach (string str in pc.SeoKeywords)
-                this._misc.Items.Add((object)string.Format("SEOKeywords:{0}", (object) str));
+                this._misc.Items.Add(string.Format("SEOKeywords:{0}", str));
             foreach (string str in pc.SeoTitle)
-                this._misc.Items.Add((object)string.Format("SEOTitle:{0}", (object) str));
+                this._misc.Items.Add(string.Format("SEOTitle:{0}", str));
             foreach (string str in pc.SeoDescription)
-                this._misc.Items.Add((object)string.Format("SEODescription:{0}", (object) str));
+                this._misc.Items.Add(string.Format("SEODescription:{0}", str));
             foreach (string str in pc.ProductReviewAverageValue)
-                this._misc.Items.Add((object)string.Format("ProductReviewAvgValue:{0}", (object) str));
+                this._misc.Items.Add(string.Format("ProductReviewAvgValue:{0}", str));
             foreach (string str in pc.ProductReviewCount)
-                this._misc.Items.Add((object)string.Format("ProductReviewCount:{0}", (object) str));
+                this._misc.Items.Add(string.Format("ProductReviewCount:{0}", str));
             foreach (string str in pc.ProductReviewTotalPossible)
-                this._misc.Items.Add((object)string.Format("ProductReviewTotalPossible:{0}", (object) str));
+                this._misc.Items.Add(string.Format("ProductReviewTotalPossible:{0}", str));
             foreach (string str in pc.Model)
             {
-                this._misc.Items.Add((object)string.Format("Model:{0}", (object) str));
-                this.listBoxModelBM.Items.Add((object)str);
+                this._misc.Items.Add(string.Format("Model:{0}", str));
+                this.listBoxModelBM.Items.Add(str);
             }
             foreach (string str in pc.Attribute)
-                this._misc.Items.Add((object)string.Format("Attribute:{0}", (object) str));
+                this._misc.Items.Add(string.Format("Attribute:{0}", str));
             foreach (Offer offer in pc.Offers)
-                this._Offers.Items.Add((object)offer);
+                this._Offers.Items.Add(offer);
             foreach (string str in pc.BasketPrice)
-                this._basketPrice.Items.Add((object)str);
+                this._basketPrice.Items.Add(str);
             foreach (string str in pc.NewWithContractExtension)
-                this._newWithContractExtensionPrice.Items.Add((object)str);
+                this._newWithContractExtensionPrice.Items.Add(str);
             foreach (string str in pc.NewWithNewContract)
-                this._newWithNewContractPrice.Items.Add((object)str);
+                this._newWithNewContractPrice.Items.Add(str);
             foreach (string str in pc.ProductNotFound)
-                this._productNotFound.Items.Add((object)str);
+                this._productNotFound.Items.Add(str);
             foreach (string str in pc.ProductTitle)
-                this.listBoxProductTitleBM.Items.Add((object)str);
+                this.listBoxProductTitleBM.Items.Add(str);
             foreach (string str in pc.BrandLogoURL)
-                this.listBoxBrandLogoUrlBM.Items.Add((object)str);
+                this.listBoxBrandLogoUrlBM.Items.Add(str);
             foreach (string str in pc.VideoURL)
-                this.listBoxVideoUrlBM.Items.Add((object)str);
+                this.listBoxVideoUrlBM.Items.Add(str);
             foreach (string str in pc.SKU)
-                this.listBoxSKUBM.Items.Add((object)str);
+                this.listBoxSKUBM.Items.Add(str);
             foreach (string str in pc.ProductReviewCount)
-                this.listBoxReviewCountBM.Items.Add((object)str);
+                this.listBoxReviewCountBM.Items.Add(str);
             foreach (string str in pc.Price)
-                this.listBoxPriceBM.Items.Add((object)str);
+                this.listBoxPriceBM.Items.Add(str);
             foreach (string str in pc.UPC)
-                this.listBoxUPCBM.Items.Add((object)str);
+                this.listBoxUPCBM.Items.Add(str);
             foreach (string str in pc.APlusContent)
-                this.listBoxAPlusContentBM.Items.Add((object)str);
+                this.listBoxAPlusContentBM.Items.Add(str);
             foreach (string str in pc.Color)
-                this.listBoxColorBM.Items.Add((object)str);
+                this.listBoxColorBM.Items.Add(str);
             foreach (string str in pc.Flavor)
-                this.listBoxFlavorBM.Items.Add((object)str);
+                this.listBoxFlavorBM.Items.Add(str);
             foreach (string str in pc.ProductRank)
-                this.listBoxProductRankBM.Items.Add((object)str);
+                this.listBoxProductRankBM.Items.Add(str);
         }
     }
 }

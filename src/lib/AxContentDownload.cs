@@ -13,7 +13,7 @@ namespace PLManager.lib
             {
                 string requestUri = string.Format(
                     System.Configuration.ConfigurationManager.AppSettings["contentStoreUrl"] + "/RetrieveContentUnCompressedAsync?contentStoreItemID={0}&processID=PLManager&key={1}",
-                    (object)contentStoreId, (object)myKey);
+                    contentStoreId, myKey);
                 string response = await httpClient.GetStringAsync(requestUri);
                 System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
                 // With no resolver, the parser never fetches external DTDs or entities named in
@@ -22,8 +22,7 @@ namespace PLManager.lib
                 xmlDocument.LoadXml(response);
                 // InnerText joins the text of every node, so the wrapper element's payload comes
                 // back as plain text with entities decoded.
-                string innerText = xmlDocument.InnerText;
-                return innerText;
+                return xmlDocument.InnerText;
             }
         }
 
@@ -37,7 +36,7 @@ namespace PLManager.lib
             {
                 string requestUri = string.Format(
                     System.Configuration.ConfigurationManager.AppSettings["contentStoreUrl"] + "/RetrieveCompressedContentWithMetaDataAsync?contentStoreItemID={0}&returnUncompressed=true&processID=PLManager&key={1}",
-                    (object)contentStoreId, (object)myKey);
+                    contentStoreId, myKey);
                 string xml = await httpClient.GetStringAsync(requestUri);
                 AxContentItem axContentItem = new AxContentItem();
                 string sellerIdText = string.Empty;
