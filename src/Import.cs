@@ -387,7 +387,7 @@ namespace PLManager
 				else
 				{
 					Guid parseDefinitionGUID = ((types.ListItem)this._ParseDefinition.SelectedItem).ItemGuid;
-					String parseDefinitionName = this._ParseDefinitionName.Text.ToString().Trim();
+					String parseDefinitionName = this._ParseDefinitionName.Text.Trim();
 
 					dbHelper.CopyParseDefinition(retailerID, parseDefinitionGUID, parseDefinitionName, AuthenticatedUser.CurrentUser.UserName);
 

@@ -567,9 +567,6 @@ namespace PLManager
       this.ClearAllBoxes();
       ParseDefinition parseDefinition = new ParseDefinition();
       parseDefinition.RetailerID = this._currentRetailerId;
-      // The helper built here is discarded. Its only effect is whatever its constructor does with
-      // errorManager.
-      new ParseDefinitionHelper(this.dbConnectionString, ref this.errorManager);
       ParseDefinitionRecord[] definitionRecordArrayFromForm = this.BuildParseDefinitionRecordArrayFromForm(false);
       parseDefinition.ParseDefinitionRecords = definitionRecordArrayFromForm;
       ParseDefinitionLogicRecord[] definionLogicRecordArrayFromForm = this.BuildParseDefinionLogicRecordArrayFromForm(false);

@@ -61,7 +61,7 @@ namespace PLManager
 				// In edit mode the text the user has edited in the content box replaces webContent
 				// before parsing, so the edited page is kept for later parses and for the browser
 				// tab even after edit mode is turned off.
-				webContent = _webContent2.Text.ToString();
+				webContent = _webContent2.Text;
 				pm.Parse(webContent);
 			}
 			else
@@ -640,8 +640,6 @@ namespace PLManager
 		{
 			if ((index >= 0) && (index < lb.Items.Count))
 			{
-				string parseValue = string.Empty;
-				parseValue = lb.Items[index].ToString();
 				// The tool tip text comes back through the shared parseDefName field, passed by
 				// ref. If nothing is found, the default "Tool Tip Not Working" text is used.
 				myParsedManager.GetParseDefNameFromParsedDefType(parseType, index, "Tool Tip Not Working", ref parseDefName);

@@ -76,7 +76,6 @@ namespace PLManager
             // Throws if the myKey setting is missing or isn't a GUID. The handler has no catch
             // around it.
             var myKey = new Guid(ConfigurationManager.AppSettings["myKey"]);
-            var iWA = new WebAccess();
 
             try
             {
@@ -140,7 +139,6 @@ namespace PLManager
             var webcontent = string.Empty;
 
             var myKey = new Guid(ConfigurationManager.AppSettings["myKey"]);
-            var iWA = new WebAccess();
 
             PLCommonLib.ParseManager pm = new PLCommonLib.ParseManager();
 
@@ -269,13 +267,12 @@ namespace PLManager
                     else if (parsedContent.Price.Length > 1)
                     {
                         // Compare the first value with the other values found to capture the RRP and current selling price' correctly.
-                        decimal newPrice = default(decimal);
                         // With two or more prices, the page counts only when the first two parse
                         // to equal decimals. "19.99" and "19.99" counts; "24.99" and "19.99" does
                         // not. Values after the second are ignored. decimal.Parse uses the current
                         // culture and throws on non-numeric text.
                         decimal originalPrice = decimal.Parse(parsedContent.Price[0]);
-                        newPrice = decimal.Parse(parsedContent.Price[1]);
+                        decimal newPrice = decimal.Parse(parsedContent.Price[1]);
                         if (originalPrice == newPrice)
                         {
                             priceCount++;
@@ -475,7 +472,6 @@ namespace PLManager
             {
                 long contentStoreID = 0;
                 var myKey = new Guid(ConfigurationManager.AppSettings["myKey"]);
-                var iWA = new WebAccess();
 
                 contentStoreID = dgSellerTestResults.CurrentCell.Value.ToString().GetDBValue(0L);
 
@@ -505,7 +501,7 @@ namespace PLManager
                 // last loaded content is parsed again.
                 if (editModeCB.Checked)
                 {
-                    webContent = _webContent2.Text.ToString();
+                    webContent = _webContent2.Text;
 
                     pm.Parse(content: webContent);
                 }
@@ -547,7 +543,6 @@ namespace PLManager
             string webcontent = string.Empty;
 
             var myKey = new Guid(ConfigurationManager.AppSettings["myKey"]);
-            var iWA = new WebAccess();
 
             PLCommonLib.ParseManager pm = new PLCommonLib.ParseManager();
 
@@ -614,10 +609,9 @@ namespace PLManager
                     else if (parsedContent.Price.Length > 1)
                     {
                         // Compare the first value with the other values found to capture the RRP and current selling price' correctly.
-                        decimal originalPrice = default(decimal);
-                        decimal newPrice = decimal.Parse(parsedContent.Price[0]);
-                        originalPrice = decimal.Parse(parsedContent.Price[1]);
-                        if (newPrice == originalPrice)
+                        decimal originalPrice = decimal.Parse(parsedContent.Price[0]);
+                        decimal newPrice = decimal.Parse(parsedContent.Price[1]);
+                        if (originalPrice == newPrice)
                         {
                             priceCount++;
                             row["Price"] = true;
@@ -765,19 +759,17 @@ namespace PLManager
 
             __SellerRegExParse_Results.Clear();
 
-            var myOtherSelectedItem = new ParseGroup();
             // The cast gives null when nothing is selected, for example while the list is
             // refilled; there is then nothing to show.
-            myOtherSelectedItem = (ParseGroup)_RegExsList.SelectedItem;
-            if (myOtherSelectedItem == null)
+            var selectedItem = (ParseGroup)_RegExsList.SelectedItem;
+            if (selectedItem == null)
                 return;
-            currentSelectedSellerRegExID = myOtherSelectedItem.ID;
+            currentSelectedSellerRegExID = selectedItem.ID;
 
             // get regex entry
-            SellerRegularExpression regEx = new SellerRegularExpression();
             // Find returns null when no expression has this ID; the method then stops after
             // warning.
-            regEx = sellerRegularExpressions.Find(x => x.RegExID == currentSelectedSellerRegExID);
+            SellerRegularExpression regEx = sellerRegularExpressions.Find(x => x.RegExID == currentSelectedSellerRegExID);
 
             if(regEx == null)
             {
@@ -812,9 +804,7 @@ namespace PLManager
 
         private void __ParseRegExs_Click(object sender, EventArgs e)
         {
-            SellerRegularExpression selectedSellerRegEx = new SellerRegularExpression();
-
-            selectedSellerRegEx = sellerRegularExpressions.Find(x => x.RegExID == currentSelectedSellerRegExID);
+            SellerRegularExpression selectedSellerRegEx = sellerRegularExpressions.Find(x => x.RegExID == currentSelectedSellerRegExID);
             if (selectedSellerRegEx == null)
             {
                 MessageBox.Show("Please select a regular expression first");

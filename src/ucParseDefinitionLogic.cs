@@ -69,7 +69,7 @@ namespace PLManager
 		public PriceLister.PLCommonLib.Types.CompareOperatorTypes ParseCompareType
 		{
 			// With no type chosen yet the first type, EQUALS, is read.
-			get	{ return cboParseCompareType.Text == string.Empty ? default(PriceLister.PLCommonLib.Types.CompareOperatorTypes) : (PriceLister.PLCommonLib.Types.CompareOperatorTypes)Enum.Parse(typeof(PriceLister.PLCommonLib.Types.CompareOperatorTypes), cboParseCompareType.Text.ToString(), true); }
+			get	{ return cboParseCompareType.Text == string.Empty ? default(PriceLister.PLCommonLib.Types.CompareOperatorTypes) : (PriceLister.PLCommonLib.Types.CompareOperatorTypes)Enum.Parse(typeof(PriceLister.PLCommonLib.Types.CompareOperatorTypes), cboParseCompareType.Text, true); }
 			set { cboParseCompareType.Text = value.ToString(); }
 		}		
 
