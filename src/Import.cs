@@ -296,20 +296,20 @@ namespace PLManager
 					return;
 				}
 
-				int selectedRetailerIDToInportFrom = -1;
+				int selectedRetailerIDToImportFrom = -1;
 				// A selected seller takes priority over a selected data provider.
 				if (this._retailer.SelectedIndex > 0)
 				{
-					selectedRetailerIDToInportFrom = ((types.ListItem)this._retailer.SelectedItem).ItemID;
+					selectedRetailerIDToImportFrom = ((types.ListItem)this._retailer.SelectedItem).ItemID;
 				}
 				else
 				{
 					// Use the DataProvider Retailer emulation value;
-					selectedRetailerIDToInportFrom = ((RawDataProvider)this._RawDataProviderDD.SelectedItem).RetailerIDToEmulate;
+					selectedRetailerIDToImportFrom = ((RawDataProvider)this._RawDataProviderDD.SelectedItem).RetailerIDToEmulate;
 				}
 
 
-				LoadParseDefinitions(selectedRetailerIDToInportFrom);
+				LoadParseDefinitions(selectedRetailerIDToImportFrom);
 
 			}
 			catch (Exception ex)

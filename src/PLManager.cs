@@ -496,12 +496,12 @@ namespace PLManager
 
         private async void btnGetPage_Click(object sender, EventArgs e)
         {
-			long conentStoreId = 0;
+			long contentStoreId = 0;
 			string sContentStoreId = __ContentStoreID.Text.Trim();
 			// A blank ID is allowed and leaves the ID at 0, which means "fetch by URL".
 			// Non-numeric text is rejected. Zero or negative numbers parse, but they take the URL
 			// path later, because only an ID above zero goes to the content store.
-			if (!string.IsNullOrWhiteSpace(sContentStoreId) && !long.TryParse(sContentStoreId, out conentStoreId))
+			if (!string.IsNullOrWhiteSpace(sContentStoreId) && !long.TryParse(sContentStoreId, out contentStoreId))
 			{
 				MessageBox.Show("Invalid ContentStoreID!");
 				return;
@@ -510,7 +510,7 @@ namespace PLManager
 			// The checks run in this order. A parsed content ID is enough on its own, because the
 			// seller can come from the content item. Without an ID, a seller must be selected
 			// before the URL and ID text are looked at.
-			if (conentStoreId == 0 && cboRetailers.SelectedIndex < 0)
+			if (contentStoreId == 0 && cboRetailers.SelectedIndex < 0)
             {
                 MessageBox.Show("Please select a retailer first or enter correct content store ID.");
                 cboRetailers.Focus();
@@ -541,12 +541,12 @@ namespace PLManager
 
             CookieManager cookieManager = new CookieManager();
 
-			if (conentStoreId > 0)
+			if (contentStoreId > 0)
 			{
 				AxContentItem contentItem;
 				try
 				{
-					contentItem = await new AxContentDownload().GetContentWithMetaData(conentStoreId, myKey);
+					contentItem = await new AxContentDownload().GetContentWithMetaData(contentStoreId, myKey);
 				}
 				catch (Exception ex)
 				{
@@ -591,7 +591,7 @@ namespace PLManager
 
 				try
 				{
-					string tmp = tbPostalCode.Text.Trim();
+					string postalCode = tbPostalCode.Text.Trim();
 					string newUrl = string.Empty;
 					// No fetch happens unless a seller with a positive ID is current. In that case
 					// myData keeps whatever the previous fetch left in it.
@@ -600,18 +600,18 @@ namespace PLManager
 						// A postal code takes precedence over the Search Results box. Any
 						// non-blank code picks the postal-code search page, whether or not the box
 						// is checked.
-						if (string.IsNullOrWhiteSpace(tmp) && !SearchResults.Checked)
+						if (string.IsNullOrWhiteSpace(postalCode) && !SearchResults.Checked)
 						{
 
 							myData = ida.GetWebData(txtURL.Text, string.Empty, currentRetailer.RetailerId, ref newUrl, "GET", string.Empty, ParsePageTypes.ProductPage, ref cookieManager);
 						}
-						else if (string.IsNullOrWhiteSpace(tmp) && SearchResults.Checked)
+						else if (string.IsNullOrWhiteSpace(postalCode) && SearchResults.Checked)
 						{
 							myData = ida.GetWebData(txtURL.Text, string.Empty, currentRetailer.RetailerId, ref newUrl, "GET", string.Empty, ParsePageTypes.SearchPage, ref cookieManager);
 						}
 						else
 						{
-							myData = ida.GetWebData(txtURL.Text, string.Empty, currentRetailer.RetailerId, ref newUrl, "GET", string.Empty, ParsePageTypes.SearchPageWithPostalCode, ref cookieManager, tmp);
+							myData = ida.GetWebData(txtURL.Text, string.Empty, currentRetailer.RetailerId, ref newUrl, "GET", string.Empty, ParsePageTypes.SearchPageWithPostalCode, ref cookieManager, postalCode);
 						}
 					}
 				}
@@ -642,7 +642,7 @@ namespace PLManager
 			// of 0 and nothing else.
 			if (myData != string.Empty)
 			{
-				objForm = new ParseDefinitions(currentRetailerID, myData, cookieManager, conentStoreId);
+				objForm = new ParseDefinitions(currentRetailerID, myData, cookieManager, contentStoreId);
 				objForm.ShowDialog();
 				objForm.Dispose();
 			}

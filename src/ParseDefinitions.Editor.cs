@@ -29,7 +29,7 @@ namespace PLManager
       if (this._contentStoreId > 0L)
       {
         this.__ContentStoreIDText.Text = this._contentStoreId.ToString();
-        this.LoadTestContentNode(this._currentRetailerId, this._contentStoreId);
+        this.LoadTestContentNote(this._currentRetailerId, this._contentStoreId);
       }
       this.LoadSellerNote(this._currentRetailerId);
     }
@@ -53,7 +53,7 @@ namespace PLManager
             this._Notes.Text = pdNote;
         }
 
-        private void LoadTestContentNode(int retailerId, long contentStoreId)
+        private void LoadTestContentNote(int retailerId, long contentStoreId)
     {
             global::PLManager.types.ParseDefinitionTestContent testContent =
                 this.dbHelper.GetTestContent(retailerId, contentStoreId);
@@ -124,33 +124,33 @@ namespace PLManager
     /// </summary>
     private void btnAddDefinition_Click(object sender, EventArgs e)
     {
-      int num1 = 0;
-      ucParseDefinition control1 = new ucParseDefinition(this._currentRetailerId);
+      int position = 0;
+      ucParseDefinition newRow = new ucParseDefinition(this._currentRetailerId);
       try
       {
         // If the text does not parse, int.Parse throws before any row is renumbered, and the catch
         // appends the new row at the end instead.
-        num1 = int.Parse(this._ParseDefinitionIndexToDelete.Text.Trim());
-        if (num1 > this.panel1.Controls.Count + 1)
-          num1 = this.panel1.Controls.Count + 1;
-        foreach (ucParseDefinition control2 in this.panel1.Controls)
+        position = int.Parse(this._ParseDefinitionIndexToDelete.Text.Trim());
+        if (position > this.panel1.Controls.Count + 1)
+          position = this.panel1.Controls.Count + 1;
+        foreach (ucParseDefinition row in this.panel1.Controls)
         {
           // Shifting is done before the new control is added, so the new row never shifts itself.
           // A position of zero or below adds no row, so nothing is shifted for it.
-          if (num1 > 0 && control2.SequenceID >= num1)
-            ++control2.SequenceID;
+          if (position > 0 && row.SequenceID >= position)
+            ++row.SequenceID;
         }
       }
       catch (Exception)
       {
-        num1 = this.panel1.Controls.Count + 1;
+        position = this.panel1.Controls.Count + 1;
       }
-      // Zero or a negative typed position leaves num1 at or below zero, and no row is added.
-      if (num1 > 0)
+      // Zero or a negative typed position adds no row.
+      if (position > 0)
       {
-        control1.SequenceID = num1;
-        this.panel1.Controls.Add(control1);
-        this.panel1.Controls.SetChildIndex(control1, num1 - 1);
+        newRow.SequenceID = position;
+        this.panel1.Controls.Add(newRow);
+        this.panel1.Controls.SetChildIndex(newRow, position - 1);
       }
       else
         MessageBox.Show("New ParseDefinition NOT added!");
@@ -185,26 +185,26 @@ namespace PLManager
         {
           pd.ParseDefinitionName = selectedItem.ParseDefinitionName.ToString();
           pd.RetailerID = this._currentRetailerId;
-          pd.ParseDefinitionID = this.currnetParseDefinitionID;
+          pd.ParseDefinitionID = this.currentParseDefinitionID;
           pd.CurrentUser = AuthenticatedUser.CurrentUser.UserName;
           selectedIndex = this._parseDefinitionList.SelectedIndex;
           ParseDefinitionHelper definitionHelper = new ParseDefinitionHelper(this.dbConnectionString, ref this.errorManager);
           ParseDefinitionRecord[] parseDefinitionRecordArray = this.BuildParseDefinitionRecordArrayFromForm(false);
           pd.ParseDefinitionRecords = parseDefinitionRecordArray;
-          ParseDefinitionLogicRecord[] definionLogicRecordArrayFromForm = this.BuildParseDefinionLogicRecordArrayFromForm(false);
-          pd.ParseDefinitionLogicRecords = definionLogicRecordArrayFromForm;
-          bool flag1 = false;
-          bool flag2 = false;
-          // Only records after the first can set flag1. The warning fires when a PRICE row sits
-          // below the first row and a BASKETPRICE row also exists.
+          ParseDefinitionLogicRecord[] definitionLogicRecordArrayFromForm = this.BuildParseDefinitionLogicRecordArrayFromForm(false);
+          pd.ParseDefinitionLogicRecords = definitionLogicRecordArrayFromForm;
+          bool priceAfterFirstRow = false;
+          bool hasBasketPrice = false;
+          // The warning fires when a PRICE row sits below the first row and a BASKETPRICE row also
+          // exists.
           for (int index = 0; index <= pd.ParseDefinitionRecords.Length - 1; ++index)
           {
             if (parseDefinitionRecordArray[index].ParseDefinitionField == ParseDefinitionFieldTypes.BASKETPRICE)
-              flag2 = true;
+              hasBasketPrice = true;
             if (parseDefinitionRecordArray[index].ParseDefinitionField == ParseDefinitionFieldTypes.PRICE && index > 0)
-              flag1 = true;
+              priceAfterFirstRow = true;
           }
-          if (pd.ParseDefinitionRecords.Length > 1 & flag1 && flag2)
+          if (pd.ParseDefinitionRecords.Length > 1 & priceAfterFirstRow && hasBasketPrice)
           {
             // This is only a warning. The save still goes ahead after the user clicks OK.
             MessageBox.Show(string.Format("Verify that {0} is PRICE and not BASKETPRICE.", pd.ParseDefinitionName), "Warning - Verify Parse Definition is PRICE or BASKETPRICE", MessageBoxButtons.OK);
@@ -339,7 +339,7 @@ namespace PLManager
         /// Logic records are always built fresh from the controls, unlike rule rows, so only the
         /// fields copied here are kept.
         /// </summary>
-        private ParseDefinitionLogicRecord[] BuildParseDefinionLogicRecordArrayFromForm(
+        private ParseDefinitionLogicRecord[] BuildParseDefinitionLogicRecordArrayFromForm(
       bool clearParseDefinitionLogicRecordID)
     {
       ArrayList arrayList = new ArrayList();
@@ -393,7 +393,7 @@ namespace PLManager
     {
       // Clearing the ID and name makes a plain Save refuse afterwards, which forces the user
       // through Save As. With both panels emptied, Save As receives an empty record array.
-      this.currnetParseDefinitionID = Guid.Empty;
+      this.currentParseDefinitionID = Guid.Empty;
       this.panel1.Controls.Clear();
       this.panel2.Controls.Clear();
       this.currentParseDefinitionName = "";
@@ -407,8 +407,8 @@ namespace PLManager
       control.SequenceID = this.panel2.Controls.Count + 1;
       this.panel2.Controls.Add(control);
       this.panel2.AutoScrollPosition = new Point(0, 0);
-      foreach (ucParseDefinitionLogic control1 in this.panel2.Controls)
-        control1.ucParseDefinition_Layout();
+      foreach (ucParseDefinitionLogic logicRow in this.panel2.Controls)
+        logicRow.ucParseDefinition_Layout();
       this.lblLogicDefinitionControlCount.Text = this.panel2.Controls.Count.ToString();
       this.panel2.Refresh();
       this.Refresh();
@@ -434,11 +434,11 @@ namespace PLManager
       this.panel2.AutoScrollPosition = new Point(0, 0);
       // After any attempt, including a failed one, the remaining logic rows are renumbered 1..n in
       // panel order.
-      int num1 = 1;
+      int sequenceID = 1;
       foreach (ucParseDefinitionLogic control in this.panel2.Controls)
       {
-        control.SequenceID = num1;
-        ++num1;
+        control.SequenceID = sequenceID;
+        ++sequenceID;
         control.ucParseDefinition_Layout();
       }
       this.lblLogicDefinitionControlCount.Text = this.panel2.Controls.Count.ToString();
@@ -466,11 +466,11 @@ namespace PLManager
       // Renumbering runs even when the user answers No. Rows are always left numbered 1..n in
       // panel order.
       this.panel1.AutoScrollPosition = new Point(0, 0);
-      int num1 = 1;
+      int sequenceID = 1;
       foreach (ucParseDefinition control in this.panel1.Controls)
       {
-        control.SequenceID = num1;
-        ++num1;
+        control.SequenceID = sequenceID;
+        ++sequenceID;
         control.ucParseDefinition_Layout();
       }
       this.lblControlCount.Text = this.panel1.Controls.Count.ToString();
@@ -521,7 +521,7 @@ namespace PLManager
                 this.panel1.Refresh();
                 this.Refresh();
                 // The ID and name are only set after a definition is found. Save relies on them.
-                this.currnetParseDefinitionID = parseDefinition.ParseDefinitionID;
+                this.currentParseDefinitionID = parseDefinition.ParseDefinitionID;
                 this.currentParseDefinitionName = parseDefinition.ParseDefinitionName;
                 if (parseDefinition.ParseDefinitionLogicRecords != null)
                 {
@@ -569,20 +569,20 @@ namespace PLManager
       parseDefinition.RetailerID = this._currentRetailerId;
       ParseDefinitionRecord[] definitionRecordArrayFromForm = this.BuildParseDefinitionRecordArrayFromForm(false);
       parseDefinition.ParseDefinitionRecords = definitionRecordArrayFromForm;
-      ParseDefinitionLogicRecord[] definionLogicRecordArrayFromForm = this.BuildParseDefinionLogicRecordArrayFromForm(false);
-      parseDefinition.ParseDefinitionLogicRecords = definionLogicRecordArrayFromForm;
+      ParseDefinitionLogicRecord[] definitionLogicRecordArrayFromForm = this.BuildParseDefinitionLogicRecordArrayFromForm(false);
+      parseDefinition.ParseDefinitionLogicRecords = definitionLogicRecordArrayFromForm;
       ParseManager parseManager = new ParseManager();
       parseManager.ParseDefinitions = new ParseDefinition[1]
       {
         parseDefinition
       };
       parseManager.SetCookieManager = this.cookieManager;
-      string str = this.webContent;
+      string content = this.webContent;
       // In edit mode the edited text in the second content box is parsed instead of the content
       // that was loaded.
       if (this.editModeCB.Checked)
-        str = this._webContent2.Text;
-      parseManager.Parse(str);
+        content = this._webContent2.Text;
+      parseManager.Parse(content);
       // A changed Content1 is written back into the edit box. In edit mode, the next parse then
       // works on the changed text.
       if (parseManager.Content1Modified)

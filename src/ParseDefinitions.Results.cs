@@ -292,7 +292,7 @@ namespace PLManager
 	
 		private void btnNote_Click(object sender, System.EventArgs e)
 		{
-			string url = string.Empty;
+			string existingNotes = string.Empty;
 			string note = string.Empty;
 			if (this._NewNote.Text.Trim() == string.Empty)
 			{
@@ -307,16 +307,16 @@ namespace PLManager
 				// The notes already stored for the retailer are fetched so the new note can be put
 				// in front of them. If the read fails, the note is saved alone and the old notes
 				// are replaced.
-				url = dbHelper.GetPLManagerNotes(_currentRetailerId);
+				existingNotes = dbHelper.GetPLManagerNotes(_currentRetailerId);
 			}
 			catch 
 			{
-				url = string.Empty;
+				existingNotes = string.Empty;
 			}
 			note = this._NewNote.Text.Trim();
 			// The format is "timestamp-new note", a line break, then the earlier notes, so the
 			// newest note comes first.
-			note = string.Format("{2}-{0}\n{1}",note,url,DateTime.Now.ToString());
+			note = string.Format("{2}-{0}\n{1}",note,existingNotes,DateTime.Now.ToString());
 			dbHelper.UpdatePLManagerSellerNote(note, _currentRetailerId);
 			LoadSellerNote(this._currentRetailerId);
 		}

@@ -98,9 +98,8 @@ namespace PLManager
 
             #region initialize values for parsing controls
 
-            // Guid.Empty marks that no parse definition is selected yet. The field name is spelled
-            // this way throughout the class.
-            currnetParseDefinitionID = Guid.Empty;
+            // Guid.Empty marks that no parse definition is selected yet.
+            currentParseDefinitionID = Guid.Empty;
             currentParseDefinitionName = string.Empty;
 
 
@@ -153,7 +152,7 @@ namespace PLManager
         #endregion
         private System.ComponentModel.IContainer components = null;
         private string currentParseDefinitionName;
-        private Guid currnetParseDefinitionID;
+        private Guid currentParseDefinitionID;
         private int _currentRetailerId;
         private PriceLister.PLCommonLib.ParseDefinitionHelper pdHelper;
         private global::PLManager.lib.DbHelper dbHelper;

@@ -154,16 +154,16 @@ namespace PLManager.types
             foreach (var typeGroup in contentValueInfos.GroupBy(x => x.FieldType))
             {
                 var parsedContentByType = parsedContent.Where(x => x.FieldType == typeGroup.Key);
-                var expectedValues = parsedContentByType.Select(x => x.ParsedValue);
+                var actualValues = parsedContentByType.Select(x => x.ParsedValue);
 
-                var actualValues = typeGroup.Select(x => x.ParsedValue);
+                var expectedValues = typeGroup.Select(x => x.ParsedValue);
 
                 // Order is ignored but duplicates count: {"a","b"} matches {"b","a"} but not
                 // {"a","a","b"}.
-                var areEqualValues = actualValues.OrderBy(x => x).SequenceEqual(expectedValues.OrderBy(x => x));
+                var areEqualValues = expectedValues.OrderBy(x => x).SequenceEqual(actualValues.OrderBy(x => x));
                 if (!areEqualValues)
                 {
-                    var sellerContentValue = new ParsedContentValue(typeGroup.Key, actualValues);
+                    var sellerContentValue = new ParsedContentValue(typeGroup.Key, expectedValues);
                     result.AddMismatchingValue(sellerContentValue);
 
                     // For a mismatch, the produced values are split by the rule that produced

@@ -152,7 +152,7 @@ namespace PLManager.Tests
                 Click(form, "btnAddLogicDefinition_Click");
                 Assert.Equal(new[] { 1, 2 }, LogicRows(form).Select(l => l.SequenceID));
                 // The stored type is shown; a new row without one is read as the first type.
-                var logic = (ParseDefinitionLogicRecord[])Ui.Call(form, "BuildParseDefinionLogicRecordArrayFromForm", false);
+                var logic = (ParseDefinitionLogicRecord[])Ui.Call(form, "BuildParseDefinitionLogicRecordArrayFromForm", false);
                 Assert.Equal(new[] { "LESSTHAN", "EQUALS" }, logic.OrderBy(l => l.SequenceID).Select(l => l.ParseCompareType.ToString()));
                 LogicRows(form)[0].ParseCompareType = CompareOperatorTypes.EXISTS;
                 Assert.Equal(CompareOperatorTypes.EXISTS, LogicRows(form)[0].ParseCompareType);
