@@ -1,4 +1,4 @@
-// Jobs 9 and 10 of the main window: the pending approval list and the regression tests form,
+// The main window's Pending Approval list and Regression Tests form,
 // opened from the main window as a user opens them.
 using System;
 using System.Collections.Generic;

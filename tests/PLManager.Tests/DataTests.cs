@@ -1,4 +1,4 @@
-// The data layer the jobs rest on: the program's DbHelper, ParseDefinitionGuard and AxContentDownload
+// The data layer the forms rest on: the program's DbHelper, ParseDefinitionGuard and AxContentDownload
 // (src/lib) and the stand-ins of the maker's ParseDefinitionHelper and Lib.DbHelper, against the
 // running stand-ins. Tests write only to sellers 900+ of their own.
 using System;

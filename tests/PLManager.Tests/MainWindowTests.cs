@@ -1,4 +1,4 @@
-// Jobs of the main window (PLManager.cs), run through the form as a user runs them.
+// The main window (PLManager.cs), run through the form as a user runs them.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

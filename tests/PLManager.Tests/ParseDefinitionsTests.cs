@@ -1,4 +1,4 @@
-// Jobs of the Parse Definitions dialog (ParseDefinitions*.cs), run through the dialog's handlers as
+// The Parse Definitions dialog (ParseDefinitions*.cs), run through the dialog's handlers as
 // its buttons, keys and lists run them. Tests that write use sellers 950-959 of their own.
 using System;
 using System.Data;
